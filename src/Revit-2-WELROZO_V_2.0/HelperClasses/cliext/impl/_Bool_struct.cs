@@ -1,0 +1,8 @@
+namespace cliext
+{
+	internal struct Defaults
+		{
+        public static bool value = true;
+        }
+
+}

@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace cliext
+{
+    public class LevelVector : cliext.impl.LevelVectorImpl
+    {
+        public LevelVector(LevelVector _Right)
+            : base((cliext.impl.LevelVectorImpl)_Right)
+        {
+        }
+
+        public LevelVector()
+        {
+        }
+
+        public override object Clone()
+        {
+            return new LevelVector(this);
+        }
+
+        public LevelVector(IEnumerable<Level> _Right)
+            : base(_Right)
+        {
+        }
+
+        public LevelVector(int _Count, Level _Val)
+            : base(_Count, _Val)
+        {
+        }
+
+        public LevelVector(int _Count)
+            : base(_Count)
+        {
+        }
+
+        public LevelVector op_Assign(LevelVector _Right)
+        {
+            ((cliext.impl.LevelVector)this).op_Assign((cliext.impl.LevelVector)_Right);
+            return this;
+        }
+
+        public void swap(LevelVector _Right)
+        {
+            ((cliext.impl.LevelVector)this).swap(_Right);
+        }
+    }
+}

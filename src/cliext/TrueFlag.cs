@@ -1,0 +1,7 @@
+namespace cliext
+{
+    internal struct TrueFlag
+    {
+        public static bool value = true;
+    }
+}

@@ -1,0 +1,4 @@
+namespace cliext
+{
+	internal struct DefaultFlag { public static bool value = true; }
+}

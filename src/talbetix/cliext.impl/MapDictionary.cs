@@ -1,0 +1,153 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using Microsoft.VisualC;
+using Microsoft.VisualC.StlClr;
+using System.Collections;
+namespace cliext {
+namespace impl {
+	public class
+		MapDictionary
+		: DocElementMapBase, System.Collections.Generic.IDictionary<string, MappedValue> {
+		// wraps map<Key, Mapped>
+		public MapDictionary(MapDictionary _Right)
+			: base((DocElementMapBase)_Right)
+			{	// copy from _Right
+			}
+		public MapDictionary()
+			{	// construct empty map
+			}
+		// properties
+		public virtual MappedValue this[string _Key]
+			{	// insert or return element
+			get {
+				// find insertion point and insert key if not there
+				GenericPair<ElementIdSetBase, bool> t = null;
+				insert_node(ref t, new GenericPair<string, MappedValue >(_Key));
+				return (t.first._Value.second);
+				}
+			set {
+				GenericPair<ElementIdSetBase, bool> t = null;
+				insert_node(ref t, new GenericPair<string, MappedValue >(_Key));
+				t.first._Value.second = value;
+				}
+			}
+
+		#region ICollection<string, MappedValue > Members
+		int System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, MappedValue >>.Count
+			{	// test if map is empty
+			get {
+				return ((int)_Mysize);
+				}
+			}
+		bool System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, MappedValue >>.IsReadOnly
+			{	// test if container is read-only
+			get {
+				return false;
+				}
+			}
+		void System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, MappedValue >>.CopyTo(System.Collections.Generic.KeyValuePair<string, MappedValue >[] _Dest, int _First)
+			{	// copy contents to array
+			ElementIdSetBase node = _Myhead;
+			for (int _Idx = (int)_Mysize; 0 <= --_Idx; )
+				{	// order reversed twice
+				node = node.prev_node();
+				_Dest[_Idx + _First] = new System.Collections.Generic.KeyValuePair<string, MappedValue >(node._Value.first, node._Value.second);
+				}
+			}
+		System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<string, MappedValue >> System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, MappedValue >>.GetEnumerator()
+			{	// get enumerator
+			return (new NodeEnumerator(_Myhead._Left));
+			}
+		#endregion
+
+		#region IDictionary<string, MappedValue > Members
+		void System.Collections.Generic.IDictionary<string, MappedValue >.Add(string _Keyval, MappedValue _Mappedval)
+			{	// insert element into map
+			GenericPair<ElementIdSetBase, bool> t = null;
+			insert_node(ref t, new GenericPair<string, MappedValue >(_Keyval, _Mappedval));
+			}
+		void System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, MappedValue >>.Add(System.Collections.Generic.KeyValuePair<string, MappedValue > _Kvpair)
+			{	// insert KeyValuePair into map
+			GenericPair<ElementIdSetBase, bool> t = null;
+			insert_node(ref t, new GenericPair<string, MappedValue >(_Kvpair.Key, _Kvpair.Value));
+			}
+		void System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, MappedValue >>.Clear()
+			{	// clear the container
+			this.clear();
+			}
+		bool System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, MappedValue >>.Contains(System.Collections.Generic.KeyValuePair<string, MappedValue > _Kvpair)
+			{	// tests if KeyValuePair is in the map
+			GenericPair<string, MappedValue > _Val = new GenericPair<string, MappedValue >(_Kvpair.Key, _Kvpair.Value);
+			for (ElementIdSetBase itr = _Myhead._Left; itr != _Myhead; itr = itr.next_node())
+				if (_Val.Equals(itr._Value))
+					return true;
+			return false;
+			}
+		bool System.Collections.Generic.IDictionary<string, MappedValue >.Remove(string _Keyval)
+			{	// erase and count all that match
+			int _Num = 0;
+			for (ElementIdSetBase t = lower_bound_node(_Keyval), u = upper_bound_node(_Keyval); t != u; ++_Num)
+				t = erase_node(t);	// erase and count
+			return (_Num != 0);
+			}
+		bool System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, MappedValue >>.Remove(System.Collections.Generic.KeyValuePair<string, MappedValue > _Kvpair)
+			{	// remove one element equal to _Kvpair
+			for (ElementIdSetBase itr = _Myhead._Left; itr != _Myhead; itr = itr.next_node())
+				if (_Kvpair.Key.Equals(itr._Value.first) && ((object)_Kvpair.Value).Equals(itr._Value.second))
+					{	// erase
+					erase_node(itr);
+					return true;
+					}
+			return false;
+			}
+		System.Collections.Generic.ICollection<string> System.Collections.Generic.IDictionary<string, MappedValue >.Keys
+			{	// return collection of keys
+			get {
+				System.Collections.Generic.List<string> _Result = new System.Collections.Generic.List<string>();
+				TreeIterator _End = new TreeIterator();
+				_End._Mynode = _Myhead;
+				TreeIterator _First = new TreeIterator();
+				_First._Mynode = _Myhead._Left;
+				for (; !_First.equal_to(ref _End); _First._Mynode = _First._Mynode.next_node())
+					_Result.Add(_First._Mynode._Value.first);
+				return _Result;
+				}
+			}
+		System.Collections.Generic.ICollection<MappedValue > System.Collections.Generic.IDictionary<string, MappedValue >.Values
+			{	// return collection of values
+			get {
+				System.Collections.Generic.List<MappedValue > _Result = new System.Collections.Generic.List<MappedValue >();
+				TreeIterator _End = new TreeIterator();
+				_End._Mynode = _Myhead;
+				TreeIterator _First = new TreeIterator();
+				_First._Mynode = _Myhead._Left;
+				for (; !_First.equal_to(ref _End); _First._Mynode = _First._Mynode.next_node())
+					_Result.Add(_First._Mynode._Value.second);
+				return _Result;
+				}
+			}
+		bool System.Collections.Generic.IDictionary<string, MappedValue >.ContainsKey(string _Keyval)
+			{	// count elements with key equal to _Keyval
+			int _Num = 0;
+			for (ElementIdSetBase t = lower_bound_node(_Keyval), u = upper_bound_node(_Keyval); t != u; t = t.next_node())
+				++_Num;	// count
+			return (_Num != 0);
+			}
+		bool System.Collections.Generic.IDictionary<string, MappedValue >.TryGetValue(string _Keyval, out MappedValue _Mappedval)
+			{	// find first element with key equal to _Keyval
+			TreeIterator _Where = this.find(_Keyval);
+			TreeIterator _End = new TreeIterator();
+			_End._Mynode = _Myhead;
+			if (_Where.equal_to(ref _End))
+				{
+				_Mappedval = default(MappedValue);
+				return false;
+				}
+			_Mappedval = _Where._Mynode._Value.second;
+			return true;
+			}
+		#endregion
+		}
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using Microsoft.VisualC;
+using Microsoft.VisualC.StlClr;
+using System.Collections;
+namespace cliext {
+namespace impl {
+	public class
+		MapPairCollection
+		: MapDictionary, System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >, System.Collections.Generic.IEnumerable<GenericPair<string, MappedValue > >
+		{	// wraps map<Key, Mapped> as a collection of pairs
+		public MapPairCollection(MapPairCollection _Right)
+			: base((MapDictionary)_Right)
+			{	// copy from _Right
+			}
+		public MapPairCollection()
+			{	// construct empty map
+			}
+		public void insert(ref GenericPair<TreeIterator, bool> _Result, GenericPair<string, MappedValue > _Val)
+			{	// insert value _Val, return iterator and success flag
+			GenericPair<ElementIdSetBase, bool> t = null;
+			insert_node(ref t, _Val);
+			TreeIterator _Where = new TreeIterator();
+			_Where._Mynode = t.first;
+			_Result = new GenericPair<TreeIterator, bool>(_Where, t.second);
+			}
+
+		#region ICollection<value_type> Members
+		int System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.Count
+			{	// test if container is empty
+			get {
+				return ((int)_Mysize);
+				}
+			}
+		bool System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.IsReadOnly
+			{	// test if container is read-only
+			get {
+				return false;
+				}
+			}
+		void System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.CopyTo(GenericPair<string, MappedValue >[] _Dest, int _First)
+			{	// copy map to array
+			ElementIdSetBase node = _Myhead;
+			for (int _Idx = (int)_Mysize; 0 <= --_Idx; )
+				{	// order reversed twice
+				node = node.prev_node();
+				_Dest[_Idx + _First] = node._Value;
+				}
+			}
+		System.Collections.Generic.IEnumerator<GenericPair<string, MappedValue > > System.Collections.Generic.IEnumerable<GenericPair<string, MappedValue > >.GetEnumerator()
+			{	// get enumerator
+			return (new TreeEnumerator<string, GenericPair<string, MappedValue > >((Microsoft.VisualC.StlClr.Generic.INode<GenericPair<string, MappedValue > >)_Myhead._Left));
+			}
+		void System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.Add(GenericPair<string, MappedValue > _Val)
+			{	// insert element
+			GenericPair<ElementIdSetBase, bool> _Dummy = null;
+			insert_node(ref _Dummy, _Val);
+			}
+		void System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.Clear()
+			{	// erase all
+			this.clear();
+			}
+		bool System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.Contains(GenericPair<string, MappedValue > _Val)
+			{	// tests if value_type is in the map
+			for (ElementIdSetBase itr = _Myhead._Left; itr != _Myhead; itr = itr.next_node())
+				if (_Val.Equals(itr._Value))
+					return true;
+			return false;
+			}
+		bool System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.Remove(GenericPair<string, MappedValue > _Val)
+			{	// remove one element equal to _Val
+			for (ElementIdSetBase itr = _Myhead._Left; itr != _Myhead; itr = itr.next_node())
+				if (_Val.first.Equals(itr._Value.first) && ((object)(_Val.second)).Equals(itr._Value.second))
+					{	// erase
+					erase_node(itr);
+					return true;
+					}
+			return false;
+			}
+		#endregion
+		}
+	}
+}

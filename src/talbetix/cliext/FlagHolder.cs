@@ -1,0 +1,7 @@
+namespace cliext {
+	internal struct
+		FlagHolder
+		{
+		public static bool value = true;
+		}
+	}
