@@ -180,6 +180,20 @@ namespace Revit2WELROZOAddIn
 
         private void CFloorOptions_Load(object sender, System.EventArgs e)
         {
+            cliext.LevelVector levels = m_vecRvtFile[m_curIndex].m_levelAll;
+            System.Windows.Forms.TreeNode root_node = treeViewFloor.Nodes.Add(m_doc.Title);
+            for (int i = 0; i < levels.size(); ++i)
+            {
+                if (LevelIsBuildingStory(levels[i]))
+                {
+                    System.Windows.Forms.TreeNode node = root_node.Nodes.Add(levels[i].Name);
+                    node.Tag = levels[i];
+                    node.Checked = true;
+                }
+            }
+            root_node.Checked = true;
+            root_node.ExpandAll();
+            m_levelSelectedCnt = root_node.Nodes.Count;
         }
 
         private void buttonSelectAll_Click(object sender, System.EventArgs e)

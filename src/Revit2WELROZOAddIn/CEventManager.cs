@@ -33,6 +33,15 @@ namespace Revit2WELROZOAddIn
         //也没有找到可以根据该字符串标记,找到所有该标记下的元素的接口
         protected readonly ElementInfoMap m_mapAllEleInfo;
 
+        public CEventManager(UIControlledApplication application)
+        {
+            m_pApplication = application;
+            m_mapAdd = new StringKeyMap();
+            m_mapDel = new DocDeletionMap();
+            m_mapModify = new StringKeyMap();
+            m_mapAllEleInfo = new ElementInfoMap();
+        }
+
         public void EventsOn(Document doc)
         {
             if (m_pApplication != null && doc != null)

@@ -64,7 +64,7 @@ internal partial class Module1
         return self;
     }
     internal static unsafe void ClearValue(GVariant* self) { kgs(self); }
-    internal static unsafe GVariant.Type GetVariantType(GVariant* self) { return (GVariant.Type) *((int*) self); }
+    internal static unsafe GVariant.Type GetVariantType(GVariant* self) { return (GVariant.Type) (*((int*) self)); }
     internal static unsafe GVariant* SetValue(GVariant* self, GVariant* val)
     {
         kgs(self);

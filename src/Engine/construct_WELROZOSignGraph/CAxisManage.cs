@@ -4,7 +4,7 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using System.IO.MemoryMappedFiles;
-using Microsoft.VisualC.STLCLR;
+using Microsoft.VisualC.StlClr;
 
 namespace Revit2WELROZOAddIn
 {

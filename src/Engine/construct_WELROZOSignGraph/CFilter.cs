@@ -1,7 +1,7 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
-using Microsoft.VisualC.STLCLR;
+using Microsoft.VisualC.StlClr;
 
 namespace cliext
 {

@@ -8,6 +8,7 @@ using Autodesk.Revit.DB.Mechanical;
 using Autodesk.Revit.DB.Architecture;
 using System.Xml;
 using System.Collections.Generic;
+using Microsoft.VisualC.StlClr;
 using Rectangle = System.Drawing.Rectangle;
 using Math = System.Math;
 using Revit2WELROZOAddIn;
@@ -65,6 +66,37 @@ namespace Revit2WELROZOAddIn
         public CTransforDataSet* m_pTransforDataSet = null;
         public readonly cliext.ElementMap m_mapEleIDElement = new cliext.ElementMap();
         public readonly cliext.TransformMap m_mapEleIDTrans = new cliext.TransformMap();
+
+        // 轴网识别的结果：极轴网和直角轴网的个数
+        public int m_nPolarAxisCount;
+        public int m_nCartesianAxisCount;
+
+        internal CRevitOperator(ExternalCommandData commandData, CRvtOutputFileData fileData)
+        {
+            m_commandData = commandData;
+            m_pDoc = fileData.m_pCurDoc;
+            m_pLinkRvtFileIns = fileData.m_pLinkRvtFileIns;
+            m_vecLevels = fileData.m_vecLevels;
+            m_levelAll = fileData.m_levelAll;
+            m_bHasSelectedFloor = 0 != m_vecLevels.size();
+            m_stTrans = new R2GbcTranslate();
+
+            int i;
+            GenericPair<cliext.FloorNode, bool> floorResult = null;
+            for (i = 0; i < m_vecLevels.size(); ++i)
+            {
+                m_mapFloors.insert_node(ref floorResult, new GenericPair<int, int>(i, m_vecLevels[i].Id.IntegerValue));
+            }
+            if (m_bHasSelectedFloor)
+            {
+                m_nFirstFloorId = m_vecLevels[0].Id.IntegerValue;
+            }
+            GenericPair<cliext.ElevationLevelNode, bool> levelResult = null;
+            for (i = 0; i < m_levelAll.size(); ++i)
+            {
+                m_mapElevationLevels.insert_node(ref levelResult, new GenericPair<double, int>(m_levelAll[i].Elevation, m_levelAll[i].Id.IntegerValue));
+            }
+        }
 
         void otm() // clean up unmanaged resources here
         {
@@ -366,7 +398,7 @@ namespace Revit2WELROZOAddIn
             }
             return null;
         }
-        void ReadAxis(GIGMSFile* igmsFile)
+        internal void ReadAxis(GIGMSFile* igmsFile)
         {
             if (0 != m_vecLevels.size())
             {

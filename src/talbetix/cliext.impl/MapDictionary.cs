@@ -105,9 +105,9 @@ namespace impl {
 			{	// return collection of keys
 			get {
 				System.Collections.Generic.List<string> _Result = new System.Collections.Generic.List<string>();
-				TreeIterator _End = new TreeIterator();
+				DocPathIterator _End = new DocPathIterator();
 				_End._Mynode = _Myhead;
-				TreeIterator _First = new TreeIterator();
+				DocPathIterator _First = new DocPathIterator();
 				_First._Mynode = _Myhead._Left;
 				for (; !_First.equal_to(ref _End); _First._Mynode = _First._Mynode.next_node())
 					_Result.Add(_First._Mynode._Value.first);
@@ -118,9 +118,9 @@ namespace impl {
 			{	// return collection of values
 			get {
 				System.Collections.Generic.List<MappedValue > _Result = new System.Collections.Generic.List<MappedValue >();
-				TreeIterator _End = new TreeIterator();
+				DocPathIterator _End = new DocPathIterator();
 				_End._Mynode = _Myhead;
-				TreeIterator _First = new TreeIterator();
+				DocPathIterator _First = new DocPathIterator();
 				_First._Mynode = _Myhead._Left;
 				for (; !_First.equal_to(ref _End); _First._Mynode = _First._Mynode.next_node())
 					_Result.Add(_First._Mynode._Value.second);
@@ -136,8 +136,8 @@ namespace impl {
 			}
 		bool System.Collections.Generic.IDictionary<string, MappedValue >.TryGetValue(string _Keyval, out MappedValue _Mappedval)
 			{	// find first element with key equal to _Keyval
-			TreeIterator _Where = this.find(_Keyval);
-			TreeIterator _End = new TreeIterator();
+			DocPathIterator _Where = this.find(_Keyval);
+			DocPathIterator _End = new DocPathIterator();
 			_End._Mynode = _Myhead;
 			if (_Where.equal_to(ref _End))
 				{

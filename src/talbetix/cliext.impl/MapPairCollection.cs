@@ -17,13 +17,13 @@ namespace impl {
 		public MapPairCollection()
 			{	// construct empty map
 			}
-		public void insert(ref GenericPair<TreeIterator, bool> _Result, GenericPair<string, MappedValue > _Val)
+		public void insert(ref GenericPair<DocPathIterator, bool> _Result, GenericPair<string, MappedValue > _Val)
 			{	// insert value _Val, return iterator and success flag
 			GenericPair<ElementIdSetBase, bool> t = null;
 			insert_node(ref t, _Val);
-			TreeIterator _Where = new TreeIterator();
+			DocPathIterator _Where = new DocPathIterator();
 			_Where._Mynode = t.first;
-			_Result = new GenericPair<TreeIterator, bool>(_Where, t.second);
+			_Result = new GenericPair<DocPathIterator, bool>(_Where, t.second);
 			}
 
 		#region ICollection<value_type> Members
