@@ -163,6 +163,7 @@ namespace Revit2WELROZOAddIn
                     }
                     bAdd = true;
                     grids.RemoveAt(i);
+                    break;
                 }
                 if (bAdd == true)
                 {
@@ -228,6 +229,7 @@ namespace Revit2WELROZOAddIn
                     pAxis.Push_Back(ref pCheckGrid, GridArrayType.GridLine);
 
                     grids.RemoveAt(i);
+                    break;
                 }
             }
         }
