@@ -3,6 +3,10 @@ using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Revit2WELROZOAddIn;
+using Xunit;
+
+// the dialogs of the tests share one WinForms thread at a time
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // builds the stand-in documents that the tests run the add-in on
 static class StandInModel
