@@ -1,5 +1,5 @@
 // Part of a stand-in for Autodesk Revit's API (assembly RevitAPI), not Revit itself.
-// Revit's array classes: Size, IsEmpty, Append, get_Item(i) (as the add-in's C++/CLI code calls it) and [i], IEnumerable.
+// Revit's array classes: Size, Append, get_Item(i) (as the add-in's C++/CLI code calls it) and [i], IEnumerable.
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -11,7 +11,6 @@ namespace Autodesk.Revit.DB
         readonly List<Curve> m_items = new List<Curve>();
 
         public int Size => m_items.Count;
-        public bool IsEmpty => m_items.Count == 0;
         public void Append(Curve item) => m_items.Add(item);
         public Curve get_Item(int index) => m_items[index];
         [IndexerName("ItemAt")]
@@ -24,7 +23,6 @@ namespace Autodesk.Revit.DB
         readonly List<CurveArray> m_items = new List<CurveArray>();
 
         public int Size => m_items.Count;
-        public bool IsEmpty => m_items.Count == 0;
         public void Append(CurveArray item) => m_items.Add(item);
         public CurveArray get_Item(int index) => m_items[index];
         [IndexerName("ItemAt")]
@@ -37,7 +35,6 @@ namespace Autodesk.Revit.DB
         readonly List<Edge> m_items = new List<Edge>();
 
         public int Size => m_items.Count;
-        public bool IsEmpty => m_items.Count == 0;
         public void Append(Edge item) => m_items.Add(item);
         public Edge get_Item(int index) => m_items[index];
         [IndexerName("ItemAt")]
@@ -50,7 +47,6 @@ namespace Autodesk.Revit.DB
         readonly List<EdgeArray> m_items = new List<EdgeArray>();
 
         public int Size => m_items.Count;
-        public bool IsEmpty => m_items.Count == 0;
         public void Append(EdgeArray item) => m_items.Add(item);
         public EdgeArray get_Item(int index) => m_items[index];
         [IndexerName("ItemAt")]
@@ -63,7 +59,6 @@ namespace Autodesk.Revit.DB
         readonly List<Face> m_items = new List<Face>();
 
         public int Size => m_items.Count;
-        public bool IsEmpty => m_items.Count == 0;
         public void Append(Face item) => m_items.Add(item);
         public Face get_Item(int index) => m_items[index];
         [IndexerName("ItemAt")]

@@ -139,7 +139,6 @@ namespace Autodesk.Revit.DB
         readonly List<Parameter> m_items = new List<Parameter>();
 
         public int Size => m_items.Count;
-        public bool IsEmpty => m_items.Count == 0;
         public bool Insert(Parameter item)
         {
             if (m_items.Contains(item))
@@ -164,7 +163,6 @@ namespace Autodesk.Revit.DB
         readonly List<Element> m_items = new List<Element>();
 
         public int Size => m_items.Count;
-        public bool IsEmpty => m_items.Count == 0;
         public bool Insert(Element item)
         {
             if (m_items.Contains(item))

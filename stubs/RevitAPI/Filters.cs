@@ -39,14 +39,11 @@ namespace Autodesk.Revit.DB
         protected ElementLogicalFilter(IList<ElementFilter> filters) { Filters = new List<ElementFilter>(filters); }
 
         protected List<ElementFilter> Filters { get; }
-
-        public IList<ElementFilter> GetFilters() => new List<ElementFilter>(Filters);
     }
 
     public class LogicalOrFilter : ElementLogicalFilter
     {
         public LogicalOrFilter(IList<ElementFilter> filters) : base(filters) { }
-        public LogicalOrFilter(ElementFilter filter1, ElementFilter filter2) : base(new[] { filter1, filter2 }) { }
 
         public override bool PassesElement(Element element) => Filters.Any(f => f.PassesElement(element));
     }

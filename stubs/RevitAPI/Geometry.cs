@@ -30,7 +30,6 @@ namespace Autodesk.Revit.DB
         public XYZ Add(XYZ source) => this + source;
         public XYZ Subtract(XYZ source) => this - source;
         public XYZ Multiply(double value) => this * value;
-        public XYZ Divide(double value) => this / value;
         public XYZ Negate() => -this;
 
         public double DotProduct(XYZ source) => X * source.X + Y * source.Y + Z * source.Z;
@@ -76,8 +75,6 @@ namespace Autodesk.Revit.DB
 
         public static Transform Identity => new Transform(XYZ.Zero, XYZ.BasisX, XYZ.BasisY, XYZ.BasisZ);
 
-        public static Transform CreateTranslation(XYZ vector) => new Transform(vector, XYZ.BasisX, XYZ.BasisY, XYZ.BasisZ);
-
         public static Transform CreateRotationAtPoint(XYZ axis, double angle, XYZ origin)
         {
             XYZ k = axis.Normalize();
@@ -92,20 +89,6 @@ namespace Autodesk.Revit.DB
         // this * right: applies right first, then this.
         public Transform Multiply(Transform right) =>
             new Transform(OfPoint(right.Origin), OfVector(right.BasisX), OfVector(right.BasisY), OfVector(right.BasisZ));
-
-        public Transform Inverse
-        {
-            get
-            {
-                double det = BasisX.DotProduct(BasisY.CrossProduct(BasisZ));
-                XYZ r0 = BasisY.CrossProduct(BasisZ) / det;
-                XYZ r1 = BasisZ.CrossProduct(BasisX) / det;
-                XYZ r2 = BasisX.CrossProduct(BasisY) / det;
-                var inverse = new Transform(XYZ.Zero, new XYZ(r0.X, r1.X, r2.X), new XYZ(r0.Y, r1.Y, r2.Y), new XYZ(r0.Z, r1.Z, r2.Z));
-                inverse.Origin = -inverse.OfVector(Origin);
-                return inverse;
-            }
-        }
     }
 
     public class BoundingBoxXYZ
@@ -138,7 +121,6 @@ namespace Autodesk.Revit.DB
     {
         internal const double Tolerance = 1e-9;
 
-        public bool IsBound => true;
         public abstract double Length { get; }
         public double ApproximateLength => Length;
         public abstract XYZ GetEndPoint(int index);
@@ -277,22 +259,6 @@ namespace Autodesk.Revit.DB
 
         public static Arc Create(XYZ center, double radius, double startAngle, double endAngle, XYZ xAxis, XYZ yAxis) =>
             new Arc(center, radius, startAngle, endAngle, xAxis, yAxis);
-
-        public static Arc Create(XYZ end0, XYZ end1, XYZ pointOnArc)
-        {
-            XYZ a = end0 - end1, b = pointOnArc - end1;
-            XYZ axb = a.CrossProduct(b);
-            XYZ center = end1 + (b * a.DotProduct(a) - a * b.DotProduct(b)).CrossProduct(axb) / (2 * axb.DotProduct(axb));
-            double radius = end0.DistanceTo(center);
-            XYZ normal = (pointOnArc - end0).CrossProduct(end1 - pointOnArc).Normalize();
-            XYZ x = (end0 - center).Normalize();
-            XYZ y = normal.CrossProduct(x);
-            XYZ v = end1 - center;
-            double end = Math.Atan2(v.DotProduct(y), v.DotProduct(x));
-            if (end <= 0)
-                end += 2 * Math.PI;
-            return new Arc(center, radius, 0, end, x, y);
-        }
 
         public XYZ Center { get; }
         public double Radius { get; }

@@ -112,26 +112,12 @@ namespace Autodesk.Revit.Attributes
         ReadOnly = 2
     }
 
-    public enum RegenerationOption
-    {
-        Automatic = 0,
-        Manual = 1
-    }
-
     [AttributeUsage(AttributeTargets.Class)]
     public class TransactionAttribute : Attribute
     {
         public TransactionAttribute(TransactionMode mode) { Mode = mode; }
 
         public TransactionMode Mode { get; }
-    }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public class RegenerationAttribute : Attribute
-    {
-        public RegenerationAttribute(RegenerationOption option) { Option = option; }
-
-        public RegenerationOption Option { get; }
     }
 }
 
