@@ -58,7 +58,7 @@ public class ExportTests
         FamilyInstance door = new FamilyInstance { LevelId = ground.Id };
         doc.AddElement(wall);
         doc.AddElement(door);
-        ExternalCommandData data = StandInModel.CommandData(doc, controlled);
+        ExternalCommandData data = StandInModel.CommandData(doc);
 
         Assert.Contains("Added or modified: 0", Run(command, data, true, out Result result));
         Assert.Equal(Result.Succeeded, result);

@@ -1,5 +1,5 @@
 using System.Linq;
-using Autodesk.Revit.ApplicationServices;
+using Application = Autodesk.Revit.ApplicationServices.Application;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Revit2WELROZOAddIn;
@@ -27,9 +27,9 @@ static class StandInModel
         return grid;
     }
 
-    public static ExternalCommandData CommandData(Document doc, ControlledApplication application = null)
+    public static ExternalCommandData CommandData(Document doc)
     {
-        return new ExternalCommandData(new UIApplication(new Application(application ?? new ControlledApplication()), new UIDocument(doc)));
+        return new ExternalCommandData(new UIApplication(new Application(), new UIDocument(doc)));
     }
 
     // the export's data for a document: all its levels by elevation, and the picked ones

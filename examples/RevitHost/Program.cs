@@ -32,7 +32,7 @@ static class Program
 
         Document doc = new Document(controlled, @"C:\Projects\Tower.rvt");
         SampleModel model = new SampleModel(doc);
-        ExternalCommandData commandData = new ExternalCommandData(new UIApplication(new Application(controlled), new UIDocument(doc)));
+        ExternalCommandData commandData = new ExternalCommandData(new UIApplication(new Application(), new UIDocument(doc)));
 
         string message = "";
         Console.WriteLine("Export 1: " + command.Execute(commandData, ref message, new ElementSet()));

@@ -108,17 +108,8 @@ namespace Autodesk.Revit.ApplicationServices
         internal void OnDocumentChanged(DocumentChangedEventArgs args) => DocumentChanged?.Invoke(this, args);
     }
 
+    // Stand-in: the session's application, seen from a command.
     public class Application
     {
-        readonly ControlledApplication m_application;
-
-        // Stand-in: the session's application, seen from a command.
-        public Application(ControlledApplication application) { m_application = application; }
-
-        public event EventHandler<DocumentChangedEventArgs> DocumentChanged
-        {
-            add => m_application.DocumentChanged += value;
-            remove => m_application.DocumentChanged -= value;
-        }
     }
 }
