@@ -73,6 +73,11 @@ public class ContainerTests
         map.insert(ref result, MapFactory.make_value("a.rvt", new ElementIdSet()));
         Assert.False(result.second);
         Assert.Same(first, result.first._Mynode._Value.second);
+        IDictionary<string, ElementIdSet> dictionary = map;
+        dictionary["0.rvt"] = new ElementIdSet();
+        Assert.Equal(new[] { "0.rvt", "a.rvt" }, dictionary.Select(pair => pair.Key));
+        Assert.True(dictionary.Remove("a.rvt"));
+        Assert.False(dictionary.ContainsKey("a.rvt"));
         Assert.Equal(1, map._Mysize);
 
         ElementIdSet ids = new ElementIdSet();
