@@ -143,8 +143,8 @@ internal partial class Module1
 			return result;
 		}
 		fromOrg = pPlanFace.Origin.Subtract(pt);
-		num = fromOrg.DotProduct(pPlanFace.Normal) / fromOrg.GetLength();
-		result = fromOrg.GetLength() * Math.Sqrt(1.0 - num * num);
+		num = fromOrg.DotProduct(pPlanFace.Normal);
+		result = Math.Abs(num);
 		return result;
 	}
 	internal static XYZ CalculateNormal(ref XYZ pt1, ref XYZ pt2, ref XYZ pt3)
@@ -574,6 +574,7 @@ internal partial class Module1
 		{
 			result = GeometryUtil.SolidType.Blend;
 		}
+		doc.Close(false);
 		return result;
 	}
 	internal static XYZ RotatePointAroundZ(XYZ pt, double angle)
@@ -585,7 +586,7 @@ internal partial class Module1
 			return result;
 		}
 		XYZ PtOnXYPlane = new XYZ(pt.X, pt.Y, 0.0);
-		double angleBetrees = PtOnXYPlane.AngleTo(XYZ.BasisX);
+		double angleBetrees = Math.Atan2(pt.Y, pt.X);
 		double dRotation = angleBetrees + angle;
 		double dLen = PtOnXYPlane.GetLength();
 		result = new XYZ(dLen * Math.Cos(dRotation), dLen * Math.Sin(dRotation), pt.Z);

@@ -17,7 +17,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe void delete(void* p0);
 
-	[DllImport("Revit2WELROZOAddIn.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="?_Release@facet@locale@std@@QEAAPEAV123@XZ", SetLastError=true)]
+	[DllImport("Revit2WELROZOAddIn.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="?_Incref@facet@locale@std@@QEAAXXZ", SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void oot(std.locale.facet* p0);

@@ -340,9 +340,9 @@ internal partial class Module1
                 disposable.Dispose();
             }
         }
-        Line line1 = curveArray[0] as Line;
-        Line line2 = curveArray[1] as Line;
-        if ((line1.Direction.Normalize().IsAlmostEqualTo(XYZ.BasisZ) ? false : !line1.Direction.Negate().Normalize().IsAlmostEqualTo(XYZ.BasisZ)))
+        Line line1 = (curveArray.Size > 0) ? curveArray[0] as Line : null;
+        Line line2 = (curveArray.Size > 1) ? curveArray[1] as Line : null;
+        if ((null != line1) && (line1.Direction.Normalize().IsAlmostEqualTo(XYZ.BasisZ) ? false : !line1.Direction.Negate().Normalize().IsAlmostEqualTo(XYZ.BasisZ)))
         {
             if (null != line1)
             {

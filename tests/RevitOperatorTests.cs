@@ -70,8 +70,8 @@ public class RevitOperatorTests
     public void UniqueNameAndClashFilters()
     {
         Document doc = new Document(null, @"C:\Projects\Tower.rvt");
-        doc.AddElement(new ProjectLocation { Name = "Internal" });
-        ProjectLocation project = new ProjectLocation { Name = "Project" };
+        doc.AddElement(new ProjectInfo { Name = "Internal" });
+        ProjectInfo project = new ProjectInfo { Name = "Project" };
         doc.AddElement(project);
         Wall wall = new Wall();
         FamilyInstance door = new FamilyInstance();

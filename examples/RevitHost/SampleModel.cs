@@ -2,7 +2,7 @@ using System;
 using Autodesk.Revit.DB;
 
 // A small model: four levels (the roof has no plan view), a polar and a Cartesian grid system,
-// walls and doors on the levels, and the project's location.
+// walls and doors on the levels, and the project information.
 class SampleModel
 {
     readonly Document m_doc;
@@ -45,7 +45,7 @@ class SampleModel
             m_door = new FamilyInstance { Category = Category.GetCategory(doc, BuiltInCategory.OST_Doors), LevelId = m_levels[i].Id, Host = m_wall };
             doc.AddElement(m_door);
         }
-        doc.AddElement(new ProjectLocation { Name = "Project" });
+        doc.AddElement(new ProjectInfo { Name = "Project" });
     }
 
     Wall AddWall(Level level)

@@ -69,6 +69,13 @@ namespace Autodesk.Revit.DB
         // The family's own document (empty in the stand-in), titled by the family's name.
         public Document EditFamily(Family loadedFamily) => new Document(m_application, loadedFamily.Name + ".rfa");
 
+        // Stand-in: a closed document drops its elements; there is nothing to save.
+        public bool Close(bool saveModified)
+        {
+            m_elements.Clear();
+            return true;
+        }
+
         internal void ReportModified(Element element) => Raise(new ElementId[0], new[] { element.Id }, new ElementId[0]);
 
         void Raise(ElementId[] added, ElementId[] modified, ElementId[] deleted) =>

@@ -408,9 +408,9 @@ namespace Autodesk.Revit.DB
         public Panel() : base(BuiltInCategory.OST_CurtainWallPanels) { }
     }
 
-    public class ProjectLocation : Instance
+    public class ProjectInfo : Element
     {
-        public ProjectLocation() : base(BuiltInCategory.OST_ProjectInformation) { }
+        public ProjectInfo() : base(BuiltInCategory.OST_ProjectInformation) { }
     }
 
     public class RevitLinkInstance : Instance

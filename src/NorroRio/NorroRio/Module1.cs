@@ -235,7 +235,7 @@ internal partial class Module1
     {
         double num;
         int num3 = 0;
-        double num6 = 0.0;
+        double num6 = double.MaxValue;
         for (int i = 0; i < tbface._Mysize; i++)
         {
             EdgeArrayArray edgeLoops = tbface[i].EdgeLoops;
@@ -260,7 +260,7 @@ internal partial class Module1
                         }
                         if (i == 0)
                         {
-                            if (num5 == 0)
+                            if ((j == 0) && (num5 == 0))
                             {
                                 num6 = num;
                                 num3 = 0;

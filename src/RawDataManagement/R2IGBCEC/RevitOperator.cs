@@ -132,7 +132,7 @@ namespace Revit2WELROZOAddIn
             foreach (Element ele in projectInfoIds)
             {
                 // 根据Element是否实际上是ProjectInfo类型，决定是否接纳该Element为工程Element。
-                ProjectLocation projInfo = ele as ProjectLocation;
+                ProjectInfo projInfo = ele as ProjectInfo;
                 if (null == projInfo)
                 {
                     continue;
