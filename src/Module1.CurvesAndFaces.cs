@@ -67,7 +67,7 @@ internal partial class Module1
                 return true;
             }
             v = boundingBoxXYZs.Max.Z - boundingBoxXYZs.Min.Z;
-            return jrx(v, projectedZ, 1.0E-06);
+            return IsAlmostEqual(v, projectedZ, 1.0E-06);
         }
     }
 
@@ -242,7 +242,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsBoxShaped(ref Element elem, CRevitOperator ro)
     {
-        FaceArray faces = Module1.mex(ref elem, ro);
+        FaceArray faces = Module1.GetElementFaces(ref elem, ro);
         if (faces.Size != 6)
         {
             return false;

@@ -5,13 +5,13 @@ using Revit2WELROZOAddIn;
 internal partial class Module1
 {
 	// element ids in the order of their integer values
-	internal static bool jmm(ElementId _Left, ElementId _Right)
+	internal static bool IsElementIdLess(ElementId _Left, ElementId _Right)
 	{
 		return _Left.IntegerValue < _Right.IntegerValue;
 	}
 
 	// the faces of an element's solids
-	internal static unsafe FaceArray mex(ref Element elem, CRevitOperator ro)
+	internal static unsafe FaceArray GetElementFaces(ref Element elem, CRevitOperator ro)
 	{
 		Transform trans = Transform.Identity;
 		SolidList solids = GetSolidsFromElement(ro, elem, &trans);
@@ -27,7 +27,7 @@ internal partial class Module1
 	}
 
 	// the profile and the path of a sweep drawn in sketches
-	internal static void mdi(Sweep pSwep, ref CurveArrArray profile, ref CurveArrArray path, ref Transform transf)
+	internal static void GetSweepProfileAndPath(Sweep pSwep, ref CurveArrArray profile, ref CurveArrArray path, ref Transform transf)
 	{
 		profile = pSwep.ProfileSketch.Profile;
 		path = pSwep.PathSketch.Profile;

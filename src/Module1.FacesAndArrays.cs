@@ -13,7 +13,7 @@ internal partial class Module1
     internal static bool ValidateWallFaces(CRevitOperator ro, ref Wall wall)
     {
         Element element = wall;
-        FaceArray faces = mex(ref element, ro);
+        FaceArray faces = GetElementFaces(ref element, ro);
         if (faces == null)
         {
             return false;
@@ -205,7 +205,7 @@ internal partial class Module1
 
     internal static FaceArray GetHorizontalFaces(CRevitOperator ro, ref Element elem)
     {
-        FaceArray faces = mex(ref elem, ro);
+        FaceArray faces = GetElementFaces(ref elem, ro);
         if (faces == null)
         {
             return null;
@@ -325,7 +325,7 @@ internal partial class Module1
 
     internal static bool IsPointInBox(ref XYZ pt, ref BoundingBoxXYZ box)
     {
-        return (jrc(box.Max.X, pt.X) && jya(box.Min.X, pt.X) && jrc(box.Max.Y, pt.Y) && jya(box.Min.Y, pt.Y) && jrc(box.Max.Z, pt.Z) && jya(box.Min.Z, pt.Z));
+        return (IsLessOrEqual(box.Max.X, pt.X) && IsGreaterOrEqual(box.Min.X, pt.X) && IsLessOrEqual(box.Max.Y, pt.Y) && IsGreaterOrEqual(box.Min.Y, pt.Y) && IsLessOrEqual(box.Max.Z, pt.Z) && IsGreaterOrEqual(box.Min.Z, pt.Z));
     }
 
     internal static void WriteLog(string strLog)
@@ -399,9 +399,9 @@ internal partial class Module1
             {
                 if ((arc.ApproximateLength / arc.Radius) < 3.1415926535897931)
                 {
-                    return jrx(num3 + num2, num, 0.000001);
+                    return IsAlmostEqual(num3 + num2, num, 0.000001);
                 }
-                return !jrx(num3 + num2, num, 0.000001);
+                return !IsAlmostEqual(num3 + num2, num, 0.000001);
             }
         }
         return false;

@@ -429,7 +429,7 @@ internal partial class Module1
 		bool result;
 		if (null != pSwep)
 		{
-			mdi(pSwep, ref profile, ref path, ref transf);
+			GetSweepProfileAndPath(pSwep, ref profile, ref path, ref transf);
 			result = true;
 		}
 		else

@@ -250,13 +250,13 @@ internal partial class Module1
 	internal static unsafe std.ff* izy(std.ff* a, std.ff* _Right) => Module1.jbw(a, _Right, ulong.MinValue, ulong.MaxValue);
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool jrb(double d1, double d2)
+	internal static bool IsLess(double d1, double d2)
 	{
 		return d2 - d1 > 1E-06;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool jrc(double d1, double d2)
+	internal static bool IsLessOrEqual(double d1, double d2)
 	{
 		if (!(d2 - d1 > 1E-06))
 		{
@@ -301,12 +301,12 @@ internal partial class Module1
 	internal static unsafe std.qc* jrt(std.qc* a) => a;
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool jrw(IComparable _Left, IComparable _Right) => _Left.CompareTo(_Right) == 0;
+	internal static bool AreEqual(IComparable _Left, IComparable _Right) => _Left.CompareTo(_Right) == 0;
 
 	internal static unsafe std.ff* pqz(std.ff* a, std.ff* _Right) => Module1.pqy(a, _Right);
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool jrx(double d1, double d2, double dEps)
+	internal static bool IsAlmostEqual(double d1, double d2, double dEps)
 	{
 		double num = Math.Abs(d1) + Math.Abs(d2);
 		if (!(num < dEps))
@@ -417,7 +417,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool juf(string _Left, string _Right)
+	internal static bool IsStringLess(string _Left, string _Right)
 	{
 		return _Left.CompareTo(_Right) < 0;
 	}
@@ -622,13 +622,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool jxz(double d1, double d2)
+	internal static bool IsGreater(double d1, double d2)
 	{
 		return d1 - d2 > 1E-06;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool jya(double d1, double d2)
+	internal static bool IsGreaterOrEqual(double d1, double d2)
 	{
 		double num = d1 - d2;
 		if (!(num > 1E-06))
@@ -658,13 +658,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool jyk(double dd)
+	internal static bool IsZero(double dd)
 	{
 		return Math.Abs(dd) <= 1E-06;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool jym(IComparable _Left, IComparable _Right)
+	internal static bool AreNotEqual(IComparable _Left, IComparable _Right)
 	{
 		return _Left.CompareTo(_Right) != 0;
 	}

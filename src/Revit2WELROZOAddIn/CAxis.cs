@@ -70,10 +70,10 @@ namespace Revit2WELROZOAddIn
 
     static class GridSort
     {
-        // radii in ascending order, as Module1.jrb orders them
+        // radii in ascending order, as Module1.IsLess orders them
         public static bool ComesBefore(double first, double second)
         {
-            return Module1.jrb(first, second);
+            return Module1.IsLess(first, second);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace cliext.impl
 
 		internal override bool comp(string _Left, string _Right)
 			{
-			return Module1.juf(_Left, _Right);
+			return Module1.IsStringLess(_Left, _Right);
 			}
 
 		public void insert(ref GenericPair<StringSetIterator, bool> _Result, string _Val)

@@ -13,7 +13,7 @@ namespace impl {
 			}
 		public KeyOrderTraits()
 			{	// construct with default predicate
-			comp = new BinaryDelegate<string, string, bool>(Module1.juf);
+			comp = new BinaryDelegate<string, string, bool>(Module1.IsStringLess);
 			_Multi = false;
 			}
 		public BinaryDelegate<string, string, bool> key_comp()

@@ -18,7 +18,7 @@ namespace cliext
             // constructor
 			public SortedMap()
 			{
-				comp = new BinaryDelegate<string, string, bool>(Module1.juf);
+				comp = new BinaryDelegate<string, string, bool>(Module1.IsStringLess);
 				_Multi = false;
 			}
 

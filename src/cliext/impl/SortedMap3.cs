@@ -16,7 +16,7 @@ namespace cliext.impl
 
 		public SortedMap3()
 			{	// construct empty container
-			comp = new BinaryDelegate<ElementId, ElementId, bool>(Module1.jmm);
+			comp = new BinaryDelegate<ElementId, ElementId, bool>(Module1.IsElementIdLess);
 			_Multi = false;
 			}
 
