@@ -72,7 +72,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool AreLinesParallel(ref Line line1, ref Line line2)
+    internal static bool AreLinesPerpendicular(ref Line line1, ref Line line2)
     {
         bool flag;
         if (null != line1 && null != line2)
@@ -103,7 +103,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool AreLinesParallel(ref XYZ xyz1, ref XYZ xyz2)
+    internal static bool AreLinesPerpendicular(ref XYZ xyz1, ref XYZ xyz2)
     {
         bool flag;
         if (null != xyz1 && null != xyz2)
@@ -403,7 +403,7 @@ internal partial class Module1
             {
                 Line line = cvAry[i - 1] as Line;
                 Line line1 = cvAry[i] as Line;
-                if (!Module1.AreLinesParallel(ref line, ref line1))
+                if (!Module1.AreLinesPerpendicular(ref line, ref line1))
                 {
                     return false;
                 }

@@ -103,7 +103,7 @@ internal partial class Module1
 						if (current.GetType() == typeof(Line))
 						{
 							XYZ dir = GetCurvePoint(current, 1).Subtract(GetCurvePoint(current, 0));
-							if (AreLinesParallel(ref dir, ref xyzNormal))
+							if (AreLinesPerpendicular(ref dir, ref xyzNormal))
 							{
 								num2 = dir.GetLength();
 								if (flag)
@@ -190,7 +190,7 @@ internal partial class Module1
 						if (current.GetType() == typeof(Line))
 						{
 							XYZ dir = GetCurvePoint(current, 1).Subtract(GetCurvePoint(current, 0));
-							if (AreLinesParallel(ref dir, ref pt))
+							if (AreLinesPerpendicular(ref dir, ref pt))
 							{
 								ps.push_back(GetCurvePoint(current, 1).Add(GetCurvePoint(current, 0)));
 							}

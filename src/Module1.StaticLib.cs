@@ -18,7 +18,7 @@ internal partial class Module1
     internal static unsafe int* AsIntPointer(std.ph* _Val) { return (int*) _Val; }
     internal static unsafe int* AsIntPointer(std.pj* _Val) { return (int*) _Val; }
     internal static unsafe std.OpaqueRecord46* PassIterator(std.OpaqueRecord46* _Arg) { return _Arg; }
-    internal static object GetContainer2(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<string, System.Windows.Forms.TreeNode>>  _Next) { return _Next.container(); }
+    internal static object GetContainer(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<string, System.Windows.Forms.TreeNode>>  _Next) { return _Next.container(); }
     internal static unsafe std.OpaqueRecord46* PassIteratorAgain(std.OpaqueRecord46* _Arg) { return _Arg; }
     internal static unsafe std.pj* ForwardPointer(std.pj* _Val) { return _Val; }
     internal static unsafe std.pe* ReturnAllocator(std.pe* self, std.pu* allocator) { return self; }
@@ -54,9 +54,9 @@ internal partial class Module1
     internal static unsafe int* ForwardIntPointerMore(int* _Arg) { return _Arg; }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool CompareLess(System.IComparable _Left, System.IComparable _Right) { return _Left.CompareTo(_Right) < 0; }
-    internal static object GetContainer3(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<string, cliext.ElementIdSet>>  _Next) { return _Next.container(); }
-    internal static object GetContainer4(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<string, cliext.CloneableContainer>>  _Next) { return _Next.container(); }
-    internal static object GetContainer5(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<int, string>>  _Next) { return _Next.container(); }
+    internal static object GetContainer(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<string, cliext.ElementIdSet>>  _Next) { return _Next.container(); }
+    internal static object GetContainer(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<string, cliext.CloneableContainer>>  _Next) { return _Next.container(); }
+    internal static object GetContainer(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<int, string>>  _Next) { return _Next.container(); }
     internal static unsafe GVariant* Assign(GVariant* self, GVariant* rhs)
     {
         *((int*) self) = 0;

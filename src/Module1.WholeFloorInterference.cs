@@ -25,11 +25,11 @@ internal partial class Module1
         XYZ o = new XYZ();
 
         o = (child.Max - parent.Min);
-        bool resultAttach = AreLinesParallel(ref o, ref dir);
+        bool resultAttach = AreLinesPerpendicular(ref o, ref dir);
 
         XYZ e = new XYZ();
         e = (child.Min - parent.Max);
-        bool resultAttachTwo = AreLinesParallel(ref e, ref dir);
+        bool resultAttachTwo = AreLinesPerpendicular(ref e, ref dir);
 
         if ((!resultAttach && !resultAttachTwo))
             return false;

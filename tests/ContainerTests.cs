@@ -19,7 +19,7 @@ public class ContainerTests
 
     static void Insert(ElementInfoMap map, int key, string value)
     {
-        GenericPair<TreeIterator, bool> result = null;
+        GenericPair<IntKeyIterator, bool> result = null;
         map.insert(ref result, SortedMultiMap.make_value(key, value));
     }
 
@@ -47,7 +47,7 @@ public class ContainerTests
     {
         ElementInfoMap map = new ElementInfoMap();
         Insert(map, 2, "two");
-        TreeIterator end = new TreeIterator();
+        IntKeyIterator end = new IntKeyIterator();
         end._Mynode = map._Myhead;
 
         Assert.True(map.find(7).equal_to(ref end));

@@ -55,7 +55,7 @@ namespace Revit2WELROZOAddIn
                 IList<Element> tempEles = mapCol.ToElements();
 
                 m_mapAllEleInfo.clear();
-                GenericPair<TreeIterator, bool> insertResult = null;
+                GenericPair<IntKeyIterator, bool> insertResult = null;
                 foreach (var ele in tempEles)
                 {
                     m_mapAllEleInfo.insert(ref insertResult, SortedMultiMap.make_value(ele.Id.IntegerValue, ele.UniqueId));
@@ -119,8 +119,8 @@ namespace Revit2WELROZOAddIn
                         {
 
 
-                            TreeIterator iterEle = m_mapAllEleInfo.find(ele.IntegerValue);
-                            TreeIterator iterEleEnd = new TreeIterator();
+                            IntKeyIterator iterEle = m_mapAllEleInfo.find(ele.IntegerValue);
+                            IntKeyIterator iterEleEnd = new IntKeyIterator();
                             iterEleEnd._Mynode = m_mapAllEleInfo._Myhead;
                             if (!iterEle.equal_to(ref iterEleEnd))
                             {
@@ -160,7 +160,7 @@ namespace Revit2WELROZOAddIn
             if (pList != null)
             {
                 GenericPair<ElementIdIterator, bool> insertResult = null;
-                GenericPair<TreeIterator, bool> infoResult = null;
+                GenericPair<IntKeyIterator, bool> infoResult = null;
                 foreach (ElementId ele in pListElem)
                 {
                     pList.insert(ref insertResult, ele);

@@ -71,13 +71,13 @@ namespace cliext
 
 namespace cliext.impl
 {
-	public class VectorBase2 : VectorCore<Document>
+	public class DocumentVectorBase : VectorCore<Document>
 	{	// vector of documents, the base of DocumentList
-		public VectorBase2()
+		public DocumentVectorBase()
 			{
 			}
 
-		public VectorBase2(VectorBase2 _Right)
+		public DocumentVectorBase(DocumentVectorBase _Right)
 			: base(_Right)
 			{
 			}

@@ -1,4 +1,3 @@
-global using MappedItem = cliext.CloneableContainer;
 using System.Collections;
 using System.Collections.Generic;
 using Microsoft.VisualC.StlClr;

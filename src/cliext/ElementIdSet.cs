@@ -1,4 +1,3 @@
-global using MappedValue = cliext.ElementIdSet;
 using Autodesk.Revit.DB;
 using Microsoft.VisualC.StlClr;
 using Microsoft.VisualC.StlClr.Generic;
@@ -8,7 +7,7 @@ namespace cliext
 {
 	public class ElementIdSet : TreeCore<ElementIdNode, ElementId, ElementId>
 	{	// set of element ids, ordered by IntegerValue
-		internal readonly SortedMap3 _Mytraits = new SortedMap3();
+		internal readonly ElementIdTraits _Mytraits = new ElementIdTraits();
 
 		internal override ref ElementIdNode left(ElementIdNode _Node) { return ref _Node._Left; }
 		internal override ref ElementIdNode right(ElementIdNode _Node) { return ref _Node._Right; }
@@ -24,7 +23,7 @@ namespace cliext
 
 		internal override ElementId get_key(ElementId _Val)
 			{
-			return SortedMap3.get_key(ref _Val);
+			return ElementIdTraits.get_key(ref _Val);
 			}
 
 		internal override bool comp(ElementId _Left, ElementId _Right)

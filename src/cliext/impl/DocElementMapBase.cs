@@ -4,13 +4,13 @@ using Microsoft.VisualC.StlClr.Generic;
 
 namespace cliext.impl
 {
-	public class ElementIdSetBase : TreeNodeBase<ElementIdSetBase, GenericPair<string, ElementIdSet>>
+	public class DocPathNode : TreeNodeBase<DocPathNode, GenericPair<string, ElementIdSet>>
 	{	// node of DocElementMapBase
 	}
 
-	public class DocElementMapBase : NodeTree<ElementIdSetBase, string, GenericPair<string, ElementIdSet>>
+	public class DocElementMapBase : NodeTree<DocPathNode, string, GenericPair<string, ElementIdSet>>
 	{	// document path -> ElementIdSet map, the base of StringKeyMap
-		internal readonly SortedMap _Mytraits = new SortedMap();
+		internal readonly DocElementMapTraits _Mytraits = new DocElementMapTraits();
 
 		public DocElementMapBase()
 			{
@@ -23,7 +23,7 @@ namespace cliext.impl
 
 		internal override string get_key(GenericPair<string, ElementIdSet> _Val)
 			{
-			return SortedMap.get_key(ref _Val);
+			return DocElementMapTraits.get_key(ref _Val);
 			}
 
 		internal override bool comp(string _Left, string _Right)
@@ -41,7 +41,7 @@ namespace cliext.impl
 
 	public struct DocPathIterator
 	{	// position in DocElementMapBase
-		public ElementIdSetBase _Mynode;
+		public DocPathNode _Mynode;
 
 		public bool equal_to(ref DocPathIterator _Right)
 			{

@@ -9,11 +9,11 @@ namespace cliext
 		//
 		// shorthand to declare vector of handles
 		//
-		public class DocumentList : VectorBase2, ICollection<Document>, IEnumerable<Document>, IList<Document>
+		public class DocumentList : DocumentVectorBase, ICollection<Document>, IEnumerable<Document>, IList<Document>
 		{	// vector
 			public DocumentList(DocumentList _Right)
-				: base((VectorBase2)_Right)
-			{	// construct by copying VectorBase2
+				: base((DocumentVectorBase)_Right)
+			{	// construct by copying DocumentVectorBase
 			}
 
 			public DocumentList()
@@ -22,7 +22,7 @@ namespace cliext
 
 			public DocumentList op_Assign(DocumentList _Right)
 			{	// assign
-				base.op_Assign((VectorBase2)_Right);
+				base.op_Assign((DocumentVectorBase)_Right);
 				return this;
 			}
 
@@ -120,7 +120,7 @@ namespace cliext
 
 			public DocumentListImpl op_Assign(DocumentListImpl _Right)
 			{	// assign
-				((VectorBase2)this).op_Assign((VectorBase2)_Right);
+				((DocumentVectorBase)this).op_Assign((DocumentVectorBase)_Right);
 				return this;
 			}
 		}
@@ -142,7 +142,7 @@ namespace cliext
 
 		public DocumentVector op_Assign(DocumentVector _Right)
 		{	// assign
-			((cliext.impl.VectorBase2)this).op_Assign((cliext.impl.VectorBase2)_Right);
+			((cliext.impl.DocumentVectorBase)this).op_Assign((cliext.impl.DocumentVectorBase)_Right);
 			return this;
 		}
 

@@ -15,9 +15,9 @@ namespace impl {
 		public MapFactory()
 			{	// construct empty map
 			}
-		public static GenericPair<string, MappedValue > make_value(string _Key, MappedValue _Mapped)
+		public static GenericPair<string, ElementIdSet > make_value(string _Key, ElementIdSet _Mapped)
 			{	// make a pair
-			return (new GenericPair<string, MappedValue >(_Key, _Mapped));
+			return (new GenericPair<string, ElementIdSet >(_Key, _Mapped));
 			}
 		}
 	}

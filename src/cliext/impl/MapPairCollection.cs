@@ -8,7 +8,7 @@ namespace cliext {
 namespace impl {
 	public class
 		MapPairCollection
-		: MapDictionary, System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >, System.Collections.Generic.IEnumerable<GenericPair<string, MappedValue > >
+		: MapDictionary, System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >, System.Collections.Generic.IEnumerable<GenericPair<string, ElementIdSet > >
 		{	// wraps map<Key, Mapped> as a collection of pairs
 		public MapPairCollection(MapPairCollection _Right)
 			: base((MapDictionary)_Right)
@@ -17,9 +17,9 @@ namespace impl {
 		public MapPairCollection()
 			{	// construct empty map
 			}
-		public void insert(ref GenericPair<DocPathIterator, bool> _Result, GenericPair<string, MappedValue > _Val)
+		public void insert(ref GenericPair<DocPathIterator, bool> _Result, GenericPair<string, ElementIdSet > _Val)
 			{	// insert value _Val, return iterator and success flag
-			GenericPair<ElementIdSetBase, bool> t = null;
+			GenericPair<DocPathNode, bool> t = null;
 			insert_node(ref t, _Val);
 			DocPathIterator _Where = new DocPathIterator();
 			_Where._Mynode = t.first;
@@ -27,50 +27,50 @@ namespace impl {
 			}
 
 		#region ICollection<value_type> Members
-		int System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.Count
+		int System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.Count
 			{	// test if container is empty
 			get {
 				return ((int)_Mysize);
 				}
 			}
-		bool System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.IsReadOnly
+		bool System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.IsReadOnly
 			{	// test if container is read-only
 			get {
 				return false;
 				}
 			}
-		void System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.CopyTo(GenericPair<string, MappedValue >[] _Dest, int _First)
+		void System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.CopyTo(GenericPair<string, ElementIdSet >[] _Dest, int _First)
 			{	// copy map to array
-			ElementIdSetBase node = _Myhead;
+			DocPathNode node = _Myhead;
 			for (int _Idx = (int)_Mysize; 0 <= --_Idx; )
 				{	// order reversed twice
 				node = node.prev_node();
 				_Dest[_Idx + _First] = node._Value;
 				}
 			}
-		System.Collections.Generic.IEnumerator<GenericPair<string, MappedValue > > System.Collections.Generic.IEnumerable<GenericPair<string, MappedValue > >.GetEnumerator()
+		System.Collections.Generic.IEnumerator<GenericPair<string, ElementIdSet > > System.Collections.Generic.IEnumerable<GenericPair<string, ElementIdSet > >.GetEnumerator()
 			{	// get enumerator
-			return (new TreeEnumerator<string, GenericPair<string, MappedValue > >((Microsoft.VisualC.StlClr.Generic.INode<GenericPair<string, MappedValue > >)_Myhead._Left));
+			return (new TreeEnumerator<string, GenericPair<string, ElementIdSet > >((Microsoft.VisualC.StlClr.Generic.INode<GenericPair<string, ElementIdSet > >)_Myhead._Left));
 			}
-		void System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.Add(GenericPair<string, MappedValue > _Val)
+		void System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.Add(GenericPair<string, ElementIdSet > _Val)
 			{	// insert element
-			GenericPair<ElementIdSetBase, bool> _Dummy = null;
+			GenericPair<DocPathNode, bool> _Dummy = null;
 			insert_node(ref _Dummy, _Val);
 			}
-		void System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.Clear()
+		void System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.Clear()
 			{	// erase all
 			this.clear();
 			}
-		bool System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.Contains(GenericPair<string, MappedValue > _Val)
+		bool System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.Contains(GenericPair<string, ElementIdSet > _Val)
 			{	// tests if value_type is in the map
-			for (ElementIdSetBase itr = _Myhead._Left; itr != _Myhead; itr = itr.next_node())
+			for (DocPathNode itr = _Myhead._Left; itr != _Myhead; itr = itr.next_node())
 				if (_Val.Equals(itr._Value))
 					return true;
 			return false;
 			}
-		bool System.Collections.Generic.ICollection<GenericPair<string, MappedValue > >.Remove(GenericPair<string, MappedValue > _Val)
+		bool System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.Remove(GenericPair<string, ElementIdSet > _Val)
 			{	// remove one element equal to _Val
-			for (ElementIdSetBase itr = _Myhead._Left; itr != _Myhead; itr = itr.next_node())
+			for (DocPathNode itr = _Myhead._Left; itr != _Myhead; itr = itr.next_node())
 				if (_Val.first.Equals(itr._Value.first) && ((object)(_Val.second)).Equals(itr._Value.second))
 					{	// erase
 					erase_node(itr);

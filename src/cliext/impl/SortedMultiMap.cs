@@ -2,7 +2,7 @@ using Microsoft.VisualC.StlClr;
 
 namespace cliext.impl
 {
-    public class SortedMultiMap : SortedPairCollection
+    public class SortedMultiMap : IntKeyPairCollection
     {
         public SortedMultiMap(SortedMultiMap _Right) : base(_Right)
         {

@@ -20,17 +20,17 @@ internal class StoredRecordHelper
 namespace cliext.impl
 {
 public class StringKeyNode
-	: INode<GenericPair<string, MappedItem>>
+	: INode<GenericPair<string, CloneableContainer>>
 {
-	public IBidirectionalContainer<GenericPair<string, MappedItem>> _Mycont;
+	public IBidirectionalContainer<GenericPair<string, CloneableContainer>> _Mycont;
 	public StringKeyNode _Head;
 	public StringKeyNode _Left;
 	public StringKeyNode _Parent;
 	public StringKeyNode _Right;
-	public GenericPair<string, MappedItem> _Myval;
+	public GenericPair<string, CloneableContainer> _Myval;
 	public sbyte _Color;
 
-	public StringKeyNode(StringKeyNode _Larg, StringKeyNode _Parg, StringKeyNode _Rarg, StringKeyNode _Harg, GenericPair<string, MappedItem> _Val, sbyte _Carg)
+	public StringKeyNode(StringKeyNode _Larg, StringKeyNode _Parg, StringKeyNode _Rarg, StringKeyNode _Harg, GenericPair<string, CloneableContainer> _Val, sbyte _Carg)
 		{
 		_Mycont = null;
 		_Head = _Harg;
@@ -44,7 +44,7 @@ public class StringKeyNode
 	public StringKeyNode()
 		{}
 
-	public IBidirectionalContainer<GenericPair<string, MappedItem>> container()
+	public IBidirectionalContainer<GenericPair<string, CloneableContainer>> container()
 		{
 		return _Head == null ? null : _Head._Mycont;
 		}
@@ -107,7 +107,7 @@ public class StringKeyNode
 		return parent;
 		}
 
-	public virtual ref GenericPair<string, MappedItem> _Value
+	public virtual ref GenericPair<string, CloneableContainer> _Value
 		{
 		get
 			{
@@ -117,31 +117,31 @@ public class StringKeyNode
 			}
 		}
 
-	INode<GenericPair<string, MappedItem>> INode<GenericPair<string, MappedItem>>.next_node()
+	INode<GenericPair<string, CloneableContainer>> INode<GenericPair<string, CloneableContainer>>.next_node()
 		{
 		return next_node();
 		}
 
-	INode<GenericPair<string, MappedItem>> INode<GenericPair<string, MappedItem>>.prev_node()
+	INode<GenericPair<string, CloneableContainer>> INode<GenericPair<string, CloneableContainer>>.prev_node()
 		{
 		return prev_node();
 		}
 }
 
 internal class StringKeyEnumerator
-	: TreeEnumerator<string, GenericPair<string, MappedItem>>
-	, IEnumerator<KeyValuePair<string, MappedItem>>
+	: TreeEnumerator<string, GenericPair<string, CloneableContainer>>
+	, IEnumerator<KeyValuePair<string, CloneableContainer>>
 {
-	public StringKeyEnumerator(INode<GenericPair<string, MappedItem>> _First)
+	public StringKeyEnumerator(INode<GenericPair<string, CloneableContainer>> _First)
 		: base(_First)
 		{}
 	
-	public new virtual KeyValuePair<string, MappedItem> Current
+	public new virtual KeyValuePair<string, CloneableContainer> Current
 		{
 		get
 			{
-			GenericPair<string, MappedItem> _Left = base.Current;
-			return new KeyValuePair<string, MappedItem>(_Left.first, _Left.second);
+			GenericPair<string, CloneableContainer> _Left = base.Current;
+			return new KeyValuePair<string, CloneableContainer>(_Left.first, _Left.second);
 			}
 		set
 			{	// unsupported

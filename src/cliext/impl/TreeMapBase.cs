@@ -41,19 +41,19 @@ namespace cliext.impl
 			get { return true; }
 			}
 
-		public TreeIterator find(int _Keyval)
+		public IntKeyIterator find(int _Keyval)
 			{
-			TreeIterator _Where = new TreeIterator();
+			IntKeyIterator _Where = new IntKeyIterator();
 			_Where._Mynode = find_node(_Keyval);
 			return _Where;
 			}
 	}
 
-	public struct TreeIterator
+	public struct IntKeyIterator
 	{	// position in TreeMapBase
 		public IntKeyNode _Mynode;
 
-		public bool equal_to(ref TreeIterator _Right)
+		public bool equal_to(ref IntKeyIterator _Right)
 			{
 			return _Mynode == _Right._Mynode;
 			}

@@ -3,18 +3,18 @@ using Autodesk.Revit.DB;
 
 namespace cliext.impl
 {
-	public class SortedMap3
+	public class ElementIdTraits
 	{
 		internal BinaryDelegate<ElementId, ElementId, bool> comp;
 		internal bool _Multi;
 
-		public SortedMap3(BinaryDelegate<ElementId, ElementId, bool> _Pred)
+		public ElementIdTraits(BinaryDelegate<ElementId, ElementId, bool> _Pred)
 			{	// construct with comparator
 			comp = _Pred;
 			_Multi = false;
 			}
 
-		public SortedMap3()
+		public ElementIdTraits()
 			{	// construct empty container
 			comp = new BinaryDelegate<ElementId, ElementId, bool>(Module1.IsElementIdLess);
 			_Multi = false;

@@ -4,23 +4,23 @@ using Microsoft.VisualC.StlClr.Generic;
 
 namespace cliext.impl
 {
-    public class SortedPairCollection : SortedMap2, ICollection<GenericPair<int, string>>, IEnumerable<GenericPair<int, string>>
+    public class IntKeyPairCollection : IntKeyMapDictionary, ICollection<GenericPair<int, string>>, IEnumerable<GenericPair<int, string>>
     {
-        public SortedPairCollection(SortedPairCollection _Right) : base(_Right)
+        public IntKeyPairCollection(IntKeyPairCollection _Right) : base(_Right)
         {
         }
 
-        public SortedPairCollection()
+        public IntKeyPairCollection()
         {
         }
 
-        public void insert(ref GenericPair<TreeIterator, bool> result, GenericPair<int, string> _Val)
+        public void insert(ref GenericPair<IntKeyIterator, bool> result, GenericPair<int, string> _Val)
         {
             GenericPair<IntKeyNode, bool> inserted = null;
             insert_node(ref inserted, _Val);
-            TreeIterator position = new TreeIterator();
+            IntKeyIterator position = new IntKeyIterator();
             position._Mynode = inserted.first;
-            result = new GenericPair<TreeIterator, bool>(position, inserted.second);
+            result = new GenericPair<IntKeyIterator, bool>(position, inserted.second);
         }
 
         int ICollection<GenericPair<int, string>>.Count

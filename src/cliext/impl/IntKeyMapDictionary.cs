@@ -3,13 +3,13 @@ using Microsoft.VisualC.StlClr;
 
 namespace cliext.impl
 {
-    public class SortedMap2 : TreeMapBase, IDictionary<int, string>
+    public class IntKeyMapDictionary : TreeMapBase, IDictionary<int, string>
     {
-        public SortedMap2(SortedMap2 _Right) : base(_Right)
+        public IntKeyMapDictionary(IntKeyMapDictionary _Right) : base(_Right)
         {
         }
 
-        public SortedMap2()
+        public IntKeyMapDictionary()
         {
         }
 
@@ -145,8 +145,8 @@ namespace cliext.impl
 
         bool IDictionary<int, string>.TryGetValue(int _Keyval, out string _Mappedval)
         {
-            TreeIterator position = find(_Keyval);
-            TreeIterator end = new TreeIterator();
+            IntKeyIterator position = find(_Keyval);
+            IntKeyIterator end = new IntKeyIterator();
             end._Mynode = _Myhead;
             if (position.equal_to(ref end))
             {
