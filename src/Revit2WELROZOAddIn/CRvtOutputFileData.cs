@@ -3,7 +3,6 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
 using cliext;
 using cliext.impl;
-using LevelVector = cliext.LevelVector;
 
 namespace Revit2WELROZOAddIn
 {

@@ -36,13 +36,13 @@ namespace cliext
 
         public LevelVector op_Assign(LevelVector _Right)
         {
-            ((cliext.impl.LevelVector)this).op_Assign((cliext.impl.LevelVector)_Right);
+            ((cliext.impl.LevelVectorCore)this).op_Assign((cliext.impl.LevelVectorCore)_Right);
             return this;
         }
 
         public void swap(LevelVector _Right)
         {
-            ((cliext.impl.LevelVector)this).swap(_Right);
+            ((cliext.impl.LevelVectorCore)this).swap(_Right);
         }
     }
 }

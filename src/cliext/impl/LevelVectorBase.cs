@@ -4,10 +4,10 @@ using Microsoft.VisualC.StlClr;
 
 namespace cliext.impl
 {
-    public class LevelVectorBase : LevelVector, ICollection<Level>, IEnumerable<Level>, IList<Level>
+    public class LevelVectorBase : LevelVectorCore, ICollection<Level>, IEnumerable<Level>, IList<Level>
     {
         public LevelVectorBase(LevelVectorBase _Right)
-            : base((LevelVector)_Right)
+            : base((LevelVectorCore)_Right)
         {
         }
 
@@ -114,7 +114,7 @@ namespace cliext.impl
 
         public LevelVectorBase op_Assign(LevelVectorBase _Right)
         {
-            base.op_Assign((LevelVector)_Right);
+            base.op_Assign((LevelVectorCore)_Right);
             return this;
         }
     }

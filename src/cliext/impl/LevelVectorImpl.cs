@@ -31,7 +31,7 @@ namespace cliext.impl
 
         public LevelVectorImpl op_Assign(LevelVectorImpl _Right)
         {
-            ((LevelVector)this).op_Assign((LevelVector)_Right);
+            ((LevelVectorCore)this).op_Assign((LevelVectorCore)_Right);
             return this;
         }
     }

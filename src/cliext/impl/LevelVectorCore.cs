@@ -7,13 +7,13 @@ using Microsoft.VisualC.StlClr.Generic;
 
 namespace cliext.impl
 {
-	public class LevelVector : IVector<Level>, IDisposable
+	public class LevelVectorCore : IVector<Level>, IDisposable
 	{	// wrap a vector of levels
 		internal Level[] _Myarray;	// pointer to allocated storage
 		internal int _Mysize;	// current length of sequence
 		internal uint _Mygen;	// generation, for iterator validation
 
-		public LevelVector(LevelVector _Right)
+		public LevelVectorCore(LevelVectorCore _Right)
 		{	// construct by copying _Right
 			this._Buy(_Right._Mysize);
 			for (int _Idx = 0; _Idx < _Right._Mysize; ++_Idx)
@@ -21,25 +21,25 @@ namespace cliext.impl
 			this._Mysize = _Right._Mysize;
 		}
 
-		public LevelVector()
+		public LevelVectorCore()
 		{	// construct empty vector
 			_Mygen = 0;
 		}
 
-		public LevelVector(IEnumerable<Level> _Right)
+		public LevelVectorCore(IEnumerable<Level> _Right)
 		{	// construct from enumeration
 			_Mygen = 0;
 			foreach (Level _Val in _Right)
 				this.push_back(_Val);
 		}
 
-		public LevelVector(int _Count, Level _Val)
+		public LevelVectorCore(int _Count, Level _Val)
 		{	// construct from _Count * _Val
 			this._Buy(_Count);
 			this._Mysize = this._Fill_n(0, _Count, _Val);
 		}
 
-		public LevelVector(int _Count)
+		public LevelVectorCore(int _Count)
 		{	// construct from _Count * null
 			this._Buy(_Count);
 			this._Mysize = this._Fill_n(0, _Count, null);
@@ -47,7 +47,7 @@ namespace cliext.impl
 
 		public static int _Maxsize = int.MaxValue;
 
-		public LevelVector op_Assign(LevelVector _Right)
+		public LevelVectorCore op_Assign(LevelVectorCore _Right)
 		{	// assign by copying _Right
 			if (this != _Right)
 			{
@@ -444,7 +444,7 @@ namespace cliext.impl
 			this.erase_n(0, this._Mysize);
 		}
 
-		public void swap(LevelVector _Right)
+		public void swap(LevelVectorCore _Right)
 		{	// exchange contents with _Right
 			if (this != _Right)
 			{	// different, worth swapping
@@ -538,7 +538,7 @@ namespace cliext.impl
 
 		public virtual object Clone()
 		{	// IVector.Clone
-			return new LevelVector(this);
+			return new LevelVectorCore(this);
 		}
 
 		int ICollection.Count
@@ -760,7 +760,7 @@ namespace cliext.impl
 
 		void IVector<Level>.swap(IVector<Level> _Right)
 		{	// exchange contents with _Right
-			swap((LevelVector)_Right);
+			swap((LevelVectorCore)_Right);
 		}
 
 		protected virtual void Dispose(bool disposing)
