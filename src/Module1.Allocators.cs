@@ -741,7 +741,7 @@ internal partial class Module1
 
 	internal static unsafe bool IsEqualIterator(zg* a, zg* _Right)
 	{
-		return (*(long*)a == *(long*)_Right) ? true : false;
+		return *(long*)a == *(long*)_Right;
 	}
 
 	internal static unsafe void NoOpAssign(zg* a, zg* b)
@@ -831,7 +831,7 @@ internal partial class Module1
 
 	internal static unsafe bool IsEqualByteIterator(zl* a, zl* _Right)
 	{
-		return (*(long*)a == *(long*)_Right) ? true : false;
+		return *(long*)a == *(long*)_Right;
 	}
 
 	internal static unsafe void NoOpAssignByte(zl* a, zl* b)
@@ -1190,7 +1190,7 @@ internal partial class Module1
 
 	internal static unsafe bool IsEqualRecordIterator(acn* a, acn* _Right)
 	{
-		return (*(long*)a == *(long*)_Right) ? true : false;
+		return *(long*)a == *(long*)_Right;
 	}
 
 	internal static unsafe void NoOpAssignRecordIterator(acn* a, acn* b)

@@ -80,13 +80,12 @@ internal partial class Module1
             XYZ normalize = line1.Direction.Normalize();
             XYZ xYZ = line2.Direction.Normalize();
             double num = normalize.DotProduct(xYZ);
-            double num1 = num;
-            double num2 = Math.Abs(num1) + Math.Abs(0);
-            if ((num2 >= 1E-06 ? false : true))
+            double num2 = Math.Abs(num);
+            if (num2 < 1E-06)
             {
                 return true;
             }
-            if ((Math.Abs((num1 - 0)) <= (num2 * 1E-06) ? false : true))
+            if (Math.Abs(num) > num2 * 1E-06)
             {
                 flag = false;
             }
@@ -111,13 +110,12 @@ internal partial class Module1
             XYZ xYZ = ((null != xyz1 ? xyz1.Normalize() : null));
             XYZ xYZ1 = ((null != xyz2 ? xyz2.Normalize() : null));
             double num = xYZ.DotProduct(xYZ1);
-            double num1 = num;
-            double num2 = Math.Abs(num1) + Math.Abs(0);
-            if ((num2 >= 1E-06 ? false : true))
+            double num2 = Math.Abs(num);
+            if (num2 < 1E-06)
             {
                 return true;
             }
-            if ((Math.Abs((num1 - 0)) <= (num2 * 1E-06) ? false : true))
+            if (Math.Abs(num) > num2 * 1E-06)
             {
                 flag = false;
             }
@@ -553,7 +551,7 @@ internal partial class Module1
         double num = normalize.AngleTo(direction);
         if (num - 1.5707963267948966 > 1.0E-06)
         {
-            num = 3.141592653589793 - num;
+            num = Math.PI - num;
         }
         if (num >= 0.7853981633974483)
         {

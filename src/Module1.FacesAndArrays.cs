@@ -397,7 +397,7 @@ internal partial class Module1
             double num5 = Math.Abs(num2) + num6;
             if ((num5 >= 0.000001) && (Math.Abs((double) (num2 - num)) > (num5 * 0.000001)))
             {
-                if ((arc.ApproximateLength / arc.Radius) < 3.1415926535897931)
+                if ((arc.ApproximateLength / arc.Radius) < Math.PI)
                 {
                     return IsAlmostEqual(num3 + num2, num, 0.000001);
                 }
@@ -415,9 +415,9 @@ internal partial class Module1
         {
             if (num >= 0.0)
             {
-                return (3.1415926535897931 - num);
+                return (Math.PI - num);
             }
-            num = 3.1415926535897931 - num;
+            num = Math.PI - num;
         }
         return num;
     }
@@ -430,9 +430,9 @@ internal partial class Module1
         {
             if (num >= 0.0)
             {
-                return (3.1415926535897931 - num);
+                return (Math.PI - num);
             }
-            num = -num - 3.1415926535897931;
+            num = -num - Math.PI;
         }
         return num;
     }

@@ -367,8 +367,8 @@ internal partial class Module1
 			result = Transform.Identity;
 			return result;
 		}
-		double num = Math.Abs(Math.PI) + Math.Abs(angle);
-		if (num < 1E-06 || Math.Abs(angle - 3.1415926535897931) <= num * 1E-06)
+		double num = Math.PI + Math.Abs(angle);
+		if (num < 1E-06 || Math.Abs(angle - Math.PI) <= num * 1E-06)
 		{
 			axis = XYZ.BasisZ;
 		}
@@ -389,8 +389,8 @@ internal partial class Module1
 			result = Transform.Identity;
 			return result;
 		}
-		double num = Math.Abs(Math.PI) + Math.Abs(angle);
-		if (num < 1E-06 || Math.Abs(angle - 3.1415926535897931) <= num * 1E-06)
+		double num = Math.PI + Math.Abs(angle);
+		if (num < 1E-06 || Math.Abs(angle - Math.PI) <= num * 1E-06)
 		{
 			axis = XYZ.BasisX;
 		}
@@ -411,8 +411,8 @@ internal partial class Module1
 			result = Transform.Identity;
 			return result;
 		}
-		double num = Math.Abs(Math.PI) + Math.Abs(angle);
-		if (num < 1E-06 || Math.Abs(angle - 3.1415926535897931) <= num * 1E-06)
+		double num = Math.PI + Math.Abs(angle);
+		if (num < 1E-06 || Math.Abs(angle - Math.PI) <= num * 1E-06)
 		{
 			axis = XYZ.BasisX;
 		}

@@ -426,7 +426,7 @@ internal partial class Module1
 
 	internal static unsafe std.rn* jvc(OpaqueRecord31* a, std.rn* b)
 	{
-		*(ulong*)(ulong*)b = *(ulong*)(ulong*)a;
+		*(ulong*)b = *(ulong*)a;
 		return b;
 	}
 
@@ -676,7 +676,7 @@ internal partial class Module1
 
 	internal static unsafe std.uk* jyr(OpaqueRecord51* a, std.uk* b)
 	{
-		*(ulong*)(ulong*)b = *(ulong*)(ulong*)a;
+		*(ulong*)b = *(ulong*)a;
 		return b;
 	}
 
@@ -693,7 +693,7 @@ internal partial class Module1
 
 	internal static unsafe std.uk* jyz(std.uk* a)
 	{
-		*(ulong*)(ulong*)a += 8L;
+		*(ulong*)a += 8L;
 		return a;
 	}
 
@@ -717,13 +717,13 @@ internal partial class Module1
 
 	internal static unsafe IntIterator* jzl(IntIterator* a)
 	{
-		*(ulong*)(ulong*)a += 4L;
+		*(ulong*)a += 4L;
 		return a;
 	}
 
 	internal static unsafe std.lq* jbx(OpaqueRecord46* a, std.lq* b)
 	{
-		*(ulong*)(ulong*)b = *(ulong*)(ulong*)a;
+		*(ulong*)b = *(ulong*)a;
 		return b;
 	}
 
@@ -747,7 +747,7 @@ internal partial class Module1
 
 	internal static unsafe std.uj* jzx(std.uj* a)
 	{
-		*(ulong*)(ulong*)a += 8L;
+		*(ulong*)a += 8L;
 		return a;
 	}
 
@@ -781,7 +781,7 @@ internal partial class Module1
 
 	internal static unsafe std.lq* kam(std.lq* a)
 	{
-		*(ulong*)(ulong*)a += 4L;
+		*(ulong*)a += 4L;
 		return a;
 	}
 

@@ -62,13 +62,13 @@ public class ElementIdNode
 
 	public ElementIdNode next_node()
 		{
-		if ((object)this == (object)_Head || (object)_Head == null)
+		if (this == _Head || _Head == null)
 			throw new InvalidOperationException();
 		if (!_Right.is_head())
 			return _Right.min_node();
 		ElementIdNode node = this;
 		ElementIdNode parent = node._Parent;
-		while (!parent.is_head() && (object)node == (object)parent._Right)
+		while (!parent.is_head() && node == parent._Right)
 			{
 			node = parent;
 			parent = node._Parent;
@@ -78,7 +78,7 @@ public class ElementIdNode
 
 	public ElementIdNode prev_node()
 		{
-		if ((object)_Head == null)
+		if (_Head == null)
 			throw new InvalidOperationException();
 		if (is_head())
 			return _Right;
@@ -86,7 +86,7 @@ public class ElementIdNode
 			return _Left.max_node();
 		ElementIdNode node = this;
 		ElementIdNode parent = node._Parent;
-		while (!parent.is_head() && (object)node == (object)parent._Left)
+		while (!parent.is_head() && node == parent._Left)
 			{
 			node = parent;
 			parent = node._Parent;
@@ -100,7 +100,7 @@ public class ElementIdNode
 		{
 		get
 			{
-			if ((object)this == (object)_Head || (object)_Head == null)
+			if (this == _Head || _Head == null)
 				throw new InvalidOperationException();
 			return ref _Myval;
 			}

@@ -37,7 +37,7 @@ namespace impl {
 		int System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, ElementIdSet >>.Count
 			{	// test if map is empty
 			get {
-				return ((int)_Mysize);
+				return _Mysize;
 				}
 			}
 		bool System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, ElementIdSet >>.IsReadOnly
@@ -49,7 +49,7 @@ namespace impl {
 		void System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, ElementIdSet >>.CopyTo(System.Collections.Generic.KeyValuePair<string, ElementIdSet >[] _Dest, int _First)
 			{	// copy contents to array
 			DocPathNode node = _Myhead;
-			for (int _Idx = (int)_Mysize; 0 <= --_Idx; )
+			for (int _Idx = _Mysize; 0 <= --_Idx; )
 				{	// order reversed twice
 				node = node.prev_node();
 				_Dest[_Idx + _First] = new System.Collections.Generic.KeyValuePair<string, ElementIdSet >(node._Value.first, node._Value.second);

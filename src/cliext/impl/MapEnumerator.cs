@@ -23,9 +23,7 @@ namespace cliext
 			{
                 GenericPair<string, TreeNode> local = base.Current;
 
-                KeyValuePair<string, TreeNode> al = new KeyValuePair<string, TreeNode>(local.first, local.second);
-
-                return al;
+                return new KeyValuePair<string, TreeNode>(local.first, local.second);
 			}
 
             set

@@ -39,17 +39,7 @@ namespace cliext
 
             public Microsoft.VisualC.StlClr.Generic.IBidirectionalContainer<GenericPair<string, TreeNode>> container()
             {
-                MapNode _Local1 = this._Head;
-                Microsoft.VisualC.StlClr.Generic.IBidirectionalContainer<GenericPair<string, TreeNode>> _Local2;
-                if (_Local1 == null)
-                {
-                    _Local2 = null;
-                }
-                else
-                {
-                    _Local2 = _Local1._Mycont;
-                }
-                return _Local2;
+                return this._Head == null ? null : this._Head._Mycont;
             }
 
             public bool is_head()
@@ -168,17 +158,7 @@ namespace cliext
 
             Microsoft.VisualC.StlClr.Generic.IBidirectionalContainer<GenericPair<string, TreeNode>> Microsoft.VisualC.StlClr.Generic.INode<GenericPair<string, TreeNode>>.container()
             {
-                MapNode _Local1 = this._Head;
-                Microsoft.VisualC.StlClr.Generic.IBidirectionalContainer<GenericPair<string, TreeNode>> _Local2;
-                if (_Local1 == null)
-                {
-                    _Local2 = null;
-                }
-                else
-                {
-                    _Local2 = _Local1._Mycont;
-                }
-                return _Local2;
+                return this._Head == null ? null : this._Head._Mycont;
             }
 
             bool Microsoft.VisualC.StlClr.Generic.INode<GenericPair<string, TreeNode>>.is_head()

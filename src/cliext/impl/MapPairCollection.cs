@@ -30,7 +30,7 @@ namespace impl {
 		int System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.Count
 			{	// test if container is empty
 			get {
-				return ((int)_Mysize);
+				return _Mysize;
 				}
 			}
 		bool System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.IsReadOnly
@@ -42,7 +42,7 @@ namespace impl {
 		void System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.CopyTo(GenericPair<string, ElementIdSet >[] _Dest, int _First)
 			{	// copy map to array
 			DocPathNode node = _Myhead;
-			for (int _Idx = (int)_Mysize; 0 <= --_Idx; )
+			for (int _Idx = _Mysize; 0 <= --_Idx; )
 				{	// order reversed twice
 				node = node.prev_node();
 				_Dest[_Idx + _First] = node._Value;
