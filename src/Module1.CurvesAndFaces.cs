@@ -720,7 +720,7 @@ internal partial class Module1
         }
     }
 
-    internal static double ComputePolygonArea(ref XYZ normal, ref PointList pts)
+    internal static double ComputePolygonArea(ref XYZ normal, ref XyzVector pts)
     {
         XYZ item = pts[0];
         double num = 0;

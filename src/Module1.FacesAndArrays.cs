@@ -283,7 +283,7 @@ internal partial class Module1
         return tbface[num3];
     }
 
-    internal static BoundingBoxXYZ GetBoundingBox(ref PointList loop)
+    internal static BoundingBoxXYZ GetBoundingBox(ref XyzVector loop)
     {
         XYZ item = loop[0];
         double x = item.X;

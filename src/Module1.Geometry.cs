@@ -167,7 +167,7 @@ internal partial class Module1
 		EdgeArrayArray edgeLoops;
 		int i;
 		XYZ result;
-		PointList ps = new PointList();
+		XyzVector ps = new XyzVector();
 		XYZ TmpPt;
 		XYZ MixPt;
 		if ((GeometryObject) pPlanarFace == null)
@@ -710,7 +710,7 @@ internal partial class Module1
 			}
 		}
 	}
-	internal static bool HasMatchingNormal(PointList pts, PlanarFace planarCFace)
+	internal static bool HasMatchingNormal(XyzVector pts, PlanarFace planarCFace)
 	{
 		int i;
 		bool result;

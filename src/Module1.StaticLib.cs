@@ -321,7 +321,7 @@ internal partial class Module1
     internal static unsafe void ResetZo(std.OpaqueRecord23* self) { kos((std.zq*) self); }
     internal static unsafe void LogMessage(Revit2WELROZOAddIn.GIGMSFile* self, string strLog) { WriteLog(strLog); }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ReturnFalse(Revit2WELROZOAddIn.GIGMSFile* self, Autodesk.Revit.DB.XYZ o_pNorm, cliext.PointList i_igmsTranPtNewPerLoop) { return false; }
+    internal static unsafe bool ReturnFalse(Revit2WELROZOAddIn.GIGMSFile* self, Autodesk.Revit.DB.XYZ o_pNorm, XyzVector i_igmsTranPtNewPerLoop) { return false; }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool AddElementToEdo(Revit2WELROZOAddIn.GIGMSFile* self, _IW_STRUCT* hElement, _IW_STRUCT* hEdo) { return iwAddElementEDO(hElement, hEdo); }
     internal static unsafe byte* OffsetBytes(std.OpaqueRecord57* self, ulong _Pos) { return (byte*) (*((long*) self) + (long) _Pos); }

@@ -1,6 +1,6 @@
-// The native C++ half of Revit2WELROZOAddIn.dll is not rebuilt here (DESIGN.md): these are the
+// The native C++ half of Revit2WELROZOAddIn.dll is not rebuilt here: these are the
 // functions that the managed half calls with native arguments, declared the way Module1.cs declares
-// the add-in's native imports. No job runs them.
+// the add-in's native imports. Nothing in these sources runs them.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;

@@ -1,4 +1,4 @@
-// The native C++ half of Revit2WELROZOAddIn.dll is not rebuilt here (DESIGN.md): these are the
+// The native C++ half of Revit2WELROZOAddIn.dll is not rebuilt here: these are the
 // structs that the managed half reaches only through pointers, declared empty so that it compiles.
 namespace std
 {

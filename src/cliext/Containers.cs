@@ -1,4 +1,3 @@
-global using PointList = cliext.PointList;
 using System;
 using Autodesk.Revit.DB;
 using Revit2WELROZOAddIn;
@@ -20,10 +19,6 @@ namespace cliext
 
 	internal class OutputFileVector : VectorCore<CRvtOutputFileData>
 	{	// the export's data, one for each document
-	}
-
-	internal class PointList : XyzVector
-	{	// vector of XYZ
 	}
 
 	public class FaceCollection : VectorCore<Face>
