@@ -55,7 +55,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool CompareLess(System.IComparable _Left, System.IComparable _Right) { return _Left.CompareTo(_Right) < 0; }
     internal static object GetContainer(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<string, cliext.ElementIdSet>>  _Next) { return _Next.container(); }
-    internal static object GetContainer(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<string, cliext.CloneableContainer>>  _Next) { return _Next.container(); }
+    internal static object GetContainer(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<string, cliext.StringSet>>  _Next) { return _Next.container(); }
     internal static object GetContainer(Microsoft.VisualC.StlClr.Generic.IInputIterator<Microsoft.VisualC.StlClr.GenericPair<int, string>>  _Next) { return _Next.container(); }
     internal static unsafe GVariant* Assign(GVariant* self, GVariant* rhs)
     {

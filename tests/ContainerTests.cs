@@ -147,10 +147,10 @@ public class ContainerTests
         Assert.Equal(new[] { 1 }, Keys(map));
         Assert.Equal(new[] { 1, 2 }, Keys(copy));
 
-        CloneableContainer names = new CloneableContainer();
+        StringSet names = new StringSet();
         GenericPair<StringSetIterator, bool> result = null;
         names.insert(ref result, "b");
-        CloneableContainer names2 = (CloneableContainer)names.Clone();
+        StringSet names2 = (StringSet)names.Clone();
         names2.insert(ref result, "a");
         Assert.Equal(1, names._Mysize);
         Assert.Equal("a", names2.begin()._Mynode._Value);

@@ -98,10 +98,10 @@ namespace Revit2WELROZOAddIn
                 DocDeletionIterator iterDelEnd = new DocDeletionIterator();
                 iterDelEnd._Mynode = m_mapDel._Myhead;
 
-                CloneableContainer pListDel = null;
+                StringSet pListDel = null;
                 if (iterDel.equal_to(ref iterDelEnd))
                 {
-                    pListDel = new CloneableContainer();
+                    pListDel = new StringSet();
                     GenericPair<DocDeletionIterator, bool> delResult = null;
                     m_mapDel.insert(ref delResult, DocDeletionPairFactory.make_value(strDocPath, pListDel));
                 }
@@ -246,7 +246,7 @@ namespace Revit2WELROZOAddIn
                 iterFindEnd._Mynode = m_mapDel._Myhead;
                 if (!iterFind.equal_to(ref iterFindEnd))
                 {
-                    CloneableContainer pDel = iterFind._Mynode._Value.second;
+                    StringSet pDel = iterFind._Mynode._Value.second;
                     if (pDel != null)
                     {
                         StringSetIterator iterDelEnd = new StringSetIterator();

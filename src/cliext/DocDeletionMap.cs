@@ -6,7 +6,7 @@ using cliext.impl;
 
 namespace cliext
 {
-	public class DocDeletionMap : TreeCore<StringKeyNode, string, GenericPair<string, CloneableContainer>>, IEnumerable<KeyValuePair<string, CloneableContainer>>
+	public class DocDeletionMap : TreeCore<StringKeyNode, string, GenericPair<string, StringSet>>, IEnumerable<KeyValuePair<string, StringSet>>
 	{	// document path -> UniqueIds of the deleted elements
 		internal readonly KeyOrderTraits _Mytraits = new KeyOrderTraits();
 
@@ -15,14 +15,14 @@ namespace cliext
 		internal override ref StringKeyNode parent(StringKeyNode _Node) { return ref _Node._Parent; }
 		internal override ref StringKeyNode head(StringKeyNode _Node) { return ref _Node._Head; }
 		internal override ref sbyte color(StringKeyNode _Node) { return ref _Node._Color; }
-		internal override ref IBidirectionalContainer<GenericPair<string, CloneableContainer>> cont(StringKeyNode _Node) { return ref _Node._Mycont; }
+		internal override ref IBidirectionalContainer<GenericPair<string, StringSet>> cont(StringKeyNode _Node) { return ref _Node._Mycont; }
 
-		internal override StringKeyNode buy_node(StringKeyNode _Larg, StringKeyNode _Parg, StringKeyNode _Rarg, StringKeyNode _Harg, GenericPair<string, CloneableContainer> _Val, sbyte _Carg)
+		internal override StringKeyNode buy_node(StringKeyNode _Larg, StringKeyNode _Parg, StringKeyNode _Rarg, StringKeyNode _Harg, GenericPair<string, StringSet> _Val, sbyte _Carg)
 			{
 			return new StringKeyNode(_Larg, _Parg, _Rarg, _Harg, _Val, _Carg);
 			}
 
-		internal override string get_key(GenericPair<string, CloneableContainer> _Val)
+		internal override string get_key(GenericPair<string, StringSet> _Val)
 			{
 			return KeyOrderTraits.get_key(ref _Val);
 			}
@@ -39,7 +39,7 @@ namespace cliext
 			return _Where;
 			}
 
-		public void insert(ref GenericPair<DocDeletionIterator, bool> _Result, GenericPair<string, CloneableContainer> _Val)
+		public void insert(ref GenericPair<DocDeletionIterator, bool> _Result, GenericPair<string, StringSet> _Val)
 			{	// insert _Val, return its position and whether it is new
 			GenericPair<StringKeyNode, bool> _Inserted = null;
 			insert_node(ref _Inserted, _Val);
@@ -48,7 +48,7 @@ namespace cliext
 			_Result = new GenericPair<DocDeletionIterator, bool>(_Where, _Inserted.second);
 			}
 
-		IEnumerator<KeyValuePair<string, CloneableContainer>> IEnumerable<KeyValuePair<string, CloneableContainer>>.GetEnumerator()
+		IEnumerator<KeyValuePair<string, StringSet>> IEnumerable<KeyValuePair<string, StringSet>>.GetEnumerator()
 			{
 			return new StringKeyEnumerator(_Myhead._Left);
 			}
@@ -66,9 +66,9 @@ namespace cliext
 
 	public class DocDeletionPairFactory
 	{
-		public static GenericPair<string, CloneableContainer> make_value(string _Key, CloneableContainer _Mapped)
+		public static GenericPair<string, StringSet> make_value(string _Key, StringSet _Mapped)
 			{
-			return new GenericPair<string, CloneableContainer>(_Key, _Mapped);
+			return new GenericPair<string, StringSet>(_Key, _Mapped);
 			}
 	}
 }

@@ -11,7 +11,7 @@ namespace cliext
 {
 internal class StoredValueHelper
 {
-	public static void unmake_value(ref CloneableContainer _Value)
+	public static void unmake_value(ref StringSet _Value)
 		{}
 }
 }

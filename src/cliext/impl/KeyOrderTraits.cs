@@ -20,18 +20,18 @@ namespace impl {
 			{	// return object for comparing keys
 			return comp;
 			}
-		public BinaryDelegate<GenericPair<string, CloneableContainer>, GenericPair<string, CloneableContainer>, bool> value_comp()
+		public BinaryDelegate<GenericPair<string, StringSet>, GenericPair<string, StringSet>, bool> value_comp()
 			{	// return object for comparing values
-			return new BinaryDelegate<GenericPair<string, CloneableContainer>, GenericPair<string, CloneableContainer>, bool>(_Value_compare);
+			return new BinaryDelegate<GenericPair<string, StringSet>, GenericPair<string, StringSet>, bool>(_Value_compare);
 			}
-		public static string get_key(ref GenericPair<string, CloneableContainer> _Val)
+		public static string get_key(ref GenericPair<string, StringSet> _Val)
 			{	// extract key from element value
 			return _Val.first;
 			}
-		public static void unmake_value(ref GenericPair<string, CloneableContainer> _Val)
+		public static void unmake_value(ref GenericPair<string, StringSet> _Val)
 			{	// destroy element value
 			}
-		internal bool _Value_compare(GenericPair<string, CloneableContainer> _Left, GenericPair<string, CloneableContainer> _Right)
+		internal bool _Value_compare(GenericPair<string, StringSet> _Left, GenericPair<string, StringSet> _Right)
 			{	// compare element values by key
 			return comp.Invoke(_Left.first, _Right.first);
 			}

@@ -20,17 +20,17 @@ internal class StoredRecordHelper
 namespace cliext.impl
 {
 public class StringKeyNode
-	: INode<GenericPair<string, CloneableContainer>>
+	: INode<GenericPair<string, StringSet>>
 {
-	public IBidirectionalContainer<GenericPair<string, CloneableContainer>> _Mycont;
+	public IBidirectionalContainer<GenericPair<string, StringSet>> _Mycont;
 	public StringKeyNode _Head;
 	public StringKeyNode _Left;
 	public StringKeyNode _Parent;
 	public StringKeyNode _Right;
-	public GenericPair<string, CloneableContainer> _Myval;
+	public GenericPair<string, StringSet> _Myval;
 	public sbyte _Color;
 
-	public StringKeyNode(StringKeyNode _Larg, StringKeyNode _Parg, StringKeyNode _Rarg, StringKeyNode _Harg, GenericPair<string, CloneableContainer> _Val, sbyte _Carg)
+	public StringKeyNode(StringKeyNode _Larg, StringKeyNode _Parg, StringKeyNode _Rarg, StringKeyNode _Harg, GenericPair<string, StringSet> _Val, sbyte _Carg)
 		{
 		_Mycont = null;
 		_Head = _Harg;
@@ -44,7 +44,7 @@ public class StringKeyNode
 	public StringKeyNode()
 		{}
 
-	public IBidirectionalContainer<GenericPair<string, CloneableContainer>> container()
+	public IBidirectionalContainer<GenericPair<string, StringSet>> container()
 		{
 		return _Head == null ? null : _Head._Mycont;
 		}
@@ -107,7 +107,7 @@ public class StringKeyNode
 		return parent;
 		}
 
-	public virtual ref GenericPair<string, CloneableContainer> _Value
+	public virtual ref GenericPair<string, StringSet> _Value
 		{
 		get
 			{
@@ -117,31 +117,31 @@ public class StringKeyNode
 			}
 		}
 
-	INode<GenericPair<string, CloneableContainer>> INode<GenericPair<string, CloneableContainer>>.next_node()
+	INode<GenericPair<string, StringSet>> INode<GenericPair<string, StringSet>>.next_node()
 		{
 		return next_node();
 		}
 
-	INode<GenericPair<string, CloneableContainer>> INode<GenericPair<string, CloneableContainer>>.prev_node()
+	INode<GenericPair<string, StringSet>> INode<GenericPair<string, StringSet>>.prev_node()
 		{
 		return prev_node();
 		}
 }
 
 internal class StringKeyEnumerator
-	: TreeEnumerator<string, GenericPair<string, CloneableContainer>>
-	, IEnumerator<KeyValuePair<string, CloneableContainer>>
+	: TreeEnumerator<string, GenericPair<string, StringSet>>
+	, IEnumerator<KeyValuePair<string, StringSet>>
 {
-	public StringKeyEnumerator(INode<GenericPair<string, CloneableContainer>> _First)
+	public StringKeyEnumerator(INode<GenericPair<string, StringSet>> _First)
 		: base(_First)
 		{}
 	
-	public new virtual KeyValuePair<string, CloneableContainer> Current
+	public new virtual KeyValuePair<string, StringSet> Current
 		{
 		get
 			{
-			GenericPair<string, CloneableContainer> _Left = base.Current;
-			return new KeyValuePair<string, CloneableContainer>(_Left.first, _Left.second);
+			GenericPair<string, StringSet> _Left = base.Current;
+			return new KeyValuePair<string, StringSet>(_Left.first, _Left.second);
 			}
 		set
 			{	// unsupported

@@ -1,10 +1,10 @@
 namespace cliext.impl {
-	public class ContainerBase : ContainerCore {
-		public ContainerBase(ContainerBase _Right)
+	public class StringSetBase : StringSetCore {
+		public StringSetBase(StringSetBase _Right)
 			: base(_Right)
 			{	// construct by copying
 			}
-		public ContainerBase()
+		public StringSetBase()
 			{	// construct empty container
 			}
 	}

@@ -3,13 +3,13 @@ using Microsoft.VisualC.StlClr.Generic;
 
 namespace cliext.impl
 {
-	public class ContainerCore : TreeCore<StringValueNode, string, string>
-	{	// set of strings, the base of CloneableContainer
-		public ContainerCore()
+	public class StringSetCore : TreeCore<StringValueNode, string, string>
+	{	// set of strings, the base of StringSet
+		public StringSetCore()
 			{
 			}
 
-		public ContainerCore(ContainerCore _Right)
+		public StringSetCore(StringSetCore _Right)
 			: base(_Right)
 			{
 			}
@@ -57,7 +57,7 @@ namespace cliext.impl
 namespace cliext
 {
 	public struct StringSetIterator
-	{	// position in a CloneableContainer
+	{	// position in a StringSet
 		public cliext.impl.StringValueNode _Mynode;
 
 		public bool equal_to(ref StringSetIterator _Right)
