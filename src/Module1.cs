@@ -20,7 +20,7 @@ internal partial class Module1
 	[DllImport("Revit2WELROZOAddIn.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="?_Incref@facet@locale@std@@QEAAXXZ", SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void oot(std.locale.facet* p0);
+	internal static extern unsafe void IncrefFacet(std.locale.facet* p0);
 
 	internal static unsafe void jmv(std.no* a, Revit2WELROZOAddIn.intersangle* _Ptr, Revit2WELROZOAddIn.intersangle* _Val) => Module1.jou(_Ptr, _Val);
 
@@ -602,7 +602,7 @@ internal partial class Module1
 	{
 		long num = *(long*)_Right;
 		*(long*)a = num;
-		Module1.oot((locale.facet*)num);
+		Module1.IncrefFacet((locale.facet*)num);
 		return a;
 	}
 
