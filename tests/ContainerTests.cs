@@ -62,6 +62,8 @@ public class ContainerTests
         Insert(multi, 7, "first");
         Insert(multi, 7, "second");
         Assert.Equal(new[] { "first", "second" }, ((IDictionary<int, string>)multi).Values);
+        Assert.False(((ICollection<KeyValuePair<int, string>>)multi).Remove(new KeyValuePair<int, string>(7, null)));
+        Assert.False(((ICollection<GenericPair<int, string>>)multi).Remove(new GenericPair<int, string>(7, null)));
         Assert.True(((IDictionary<int, string>)multi).Remove(7));
         Assert.Equal(0, multi._Mysize);
 
@@ -76,6 +78,8 @@ public class ContainerTests
         IDictionary<string, ElementIdSet> dictionary = map;
         dictionary["0.rvt"] = new ElementIdSet();
         Assert.Equal(new[] { "0.rvt", "a.rvt" }, dictionary.Select(pair => pair.Key));
+        Assert.False(dictionary.Remove(new KeyValuePair<string, ElementIdSet>("a.rvt", null)));
+        Assert.False(((ICollection<GenericPair<string, ElementIdSet>>)map).Remove(new GenericPair<string, ElementIdSet>("a.rvt", null)));
         Assert.True(dictionary.Remove("a.rvt"));
         Assert.False(dictionary.ContainsKey("a.rvt"));
         Assert.Equal(1, map._Mysize);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.DB.Plumbing;
 using Revit2WELROZOAddIn;
 using Xunit;
@@ -48,6 +49,7 @@ public class RevitOperatorTests
 
         Wall wall = new Wall { LevelId = first.Id };
         Pipe pipe = new Pipe { LevelId = ground.Id, ReferenceLevel = first };
+        CableTray tray = new CableTray { ReferenceLevel = first };
         Element between = new Floor { BoundingBox = new BoundingBoxXYZ { Min = new XYZ(0, 0, 12), Max = new XYZ(1, 1, 16) } };
         Element below = new Floor { BoundingBox = new BoundingBoxXYZ { Min = new XYZ(0, 0, -9), Max = new XYZ(1, 1, -7) } };
         Element noBox = new Floor();
@@ -56,6 +58,7 @@ public class RevitOperatorTests
         {
             Assert.Equal(first.Id.IntegerValue, ro.GetLevelID(wall));
             Assert.Equal(first.Id.IntegerValue, ro.GetLevelID(pipe));
+            Assert.Equal(first.Id.IntegerValue, ro.GetLevelID(tray));
             Assert.Equal(first.Id.IntegerValue, ro.GetLevelID(between));
             Assert.Equal(ground.Id.IntegerValue, ro.GetLevelID(below));
             Assert.Equal(ground.Id.IntegerValue, ro.GetLevelID(noBox));

@@ -200,7 +200,7 @@ namespace Revit2WELROZOAddIn
             int id = i_pEle.LevelId.IntegerValue;
 
             if (i_pEle.GetType() == typeof(Pipe) || i_pEle.GetType() == typeof(FlexPipe) || i_pEle.GetType() == typeof(Duct) || i_pEle.GetType() == typeof(FlexDuct) ||
-                    i_pEle.GetType() == typeof(CableTrayConduitBase) || i_pEle.GetType() == typeof(InsulationLiningBase)   || i_pEle.GetType() == typeof(Conduit))
+                    i_pEle is CableTrayConduitBase || i_pEle.GetType() == typeof(InsulationLiningBase)   || i_pEle.GetType() == typeof(Conduit))
             {
                 MEPCurve mepCurve = i_pEle as MEPCurve;
                 if (null != mepCurve && null != mepCurve.ReferenceLevel)

@@ -49,6 +49,10 @@ namespace Autodesk.Revit.DB.Electrical
     {
         public Conduit() : base(BuiltInCategory.OST_Conduit) { }
     }
+
+    public class CableTray : CableTrayConduitBase
+    {
+    }
 }
 
 namespace Autodesk.Revit.DB.Structure

@@ -101,7 +101,7 @@ namespace cliext.impl
         {
             for (IntKeyNode node = _Myhead._Left; node != _Myhead; node = node.next_node())
             {
-                if (_Kvpair.Key.Equals(node._Value.first) && _Kvpair.Value.Equals(node._Value.second))
+                if (_Kvpair.Key.Equals(node._Value.first) && Equals(_Kvpair.Value, node._Value.second))
                 {
                     erase_node(node);
                     return true;

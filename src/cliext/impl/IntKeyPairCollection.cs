@@ -75,7 +75,7 @@ namespace cliext.impl
         {
             for (IntKeyNode node = _Myhead._Left; node != _Myhead; node = node.next_node())
             {
-                if (_Val.first.Equals(node._Value.first) && _Val.second.Equals(node._Value.second))
+                if (_Val.first.Equals(node._Value.first) && Equals(_Val.second, node._Value.second))
                 {
                     erase_node(node);
                     return true;

@@ -94,7 +94,7 @@ namespace impl {
 		bool System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<string, ElementIdSet >>.Remove(System.Collections.Generic.KeyValuePair<string, ElementIdSet > _Kvpair)
 			{	// remove one element equal to _Kvpair
 			for (DocPathNode itr = _Myhead._Left; itr != _Myhead; itr = itr.next_node())
-				if (_Kvpair.Key.Equals(itr._Value.first) && ((object)_Kvpair.Value).Equals(itr._Value.second))
+				if (_Kvpair.Key.Equals(itr._Value.first) && Equals(_Kvpair.Value, itr._Value.second))
 					{	// erase
 					erase_node(itr);
 					return true;

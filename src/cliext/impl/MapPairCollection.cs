@@ -71,7 +71,7 @@ namespace impl {
 		bool System.Collections.Generic.ICollection<GenericPair<string, ElementIdSet > >.Remove(GenericPair<string, ElementIdSet > _Val)
 			{	// remove one element equal to _Val
 			for (DocPathNode itr = _Myhead._Left; itr != _Myhead; itr = itr.next_node())
-				if (_Val.first.Equals(itr._Value.first) && ((object)(_Val.second)).Equals(itr._Value.second))
+				if (_Val.first.Equals(itr._Value.first) && Equals(_Val.second, itr._Value.second))
 					{	// erase
 					erase_node(itr);
 					return true;
